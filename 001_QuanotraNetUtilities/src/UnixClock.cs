@@ -1,0 +1,10 @@
+namespace Quanotra.Net.Utilities
+{
+    public class UnixClock : IUnixClock
+    {
+        /// <summary>
+        /// The system clock, truncated to whole UTC seconds.
+        /// </summary>
+        public UnixSeconds Now => UnixSeconds.Now;
+    }
+}

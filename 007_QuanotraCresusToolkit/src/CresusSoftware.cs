@@ -1,0 +1,18 @@
+namespace Quanotra.CresusToolkit
+{
+	/// <summary>
+	/// Enumeration des différents modules logiciels
+	/// </summary>
+	public enum CresusSoftware
+	{
+		/// <summary>
+		/// Numbers follow declaration order, so reordering changes stored values.
+		/// </summary>
+		Compta,
+		AchatsVentes,
+		Salaires,
+		SalairesCompatible7,
+		Facturation,
+		GestionPE
+	}
+}

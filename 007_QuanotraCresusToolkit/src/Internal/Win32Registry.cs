@@ -1,0 +1,92 @@
+using System;
+using System.Linq;
+using Microsoft.Win32;
+
+namespace Quanotra.CresusToolkit.Internal
+{
+	public static class Win32Registry
+	{
+		public static string ReadStringValue(string path, string name)
+		{
+			// Path must start with a 4-letter root and a separator, e.g. "HKCU\SOFTWARE\X" gives
+			// root "HKCU" and subkey "SOFTWARE\X"; shorter strings throw.
+			var rootName = path.Substring (0, 4);
+			path = path.Substring (5).Replace (@"/", @"\");
+
+			RegistryKey rootKey;
+			switch (rootName)
+			{
+				case "HKLM":
+					rootKey = Registry.LocalMachine;
+					break;
+				case "HKCU":
+					rootKey = Registry.CurrentUser;
+					break;
+				default:
+					throw new NotSupportedException (string.Format ("Root {0} not supported", rootName));
+			}
+
+			using (var key = rootKey.OpenSubKey (path))
+			{
+				// A missing key and a missing value both yield null, so callers can apply defaults
+				// with ??.
+				if (key == null)
+				{
+					return null;
+				}
+
+				var value = key.GetValue (name);
+				if (value == null)
+				{
+					return null;
+				}
+
+				var kind = key.GetValueKind (name);
+				switch (kind)
+				{
+					case RegistryValueKind.MultiString:
+						return string.Join ("\n", (string[]) value);
+					case RegistryValueKind.DWord:
+						// DWORDs come back as 8 hex digits, e.g. 10 becomes "0000000A", not
+						// decimal.
+						return ((int) value).ToString ("X8");
+					case RegistryValueKind.String:
+						return (string) value;
+					default:
+						throw new NotSupportedException ("Unsupported value type");
+				}
+			}
+		}
+
+		public static bool WriteStringValue(string path, string name, string value)
+		{
+			var rootName = path.Substring (0, 4);
+			path = path.Substring (5).Replace (@"/", @"\");
+
+			RegistryKey rootKey;
+			switch (rootName)
+			{
+				case "HKLM":
+					rootKey = Registry.LocalMachine;
+					break;
+				case "HKCU":
+					rootKey = Registry.CurrentUser;
+					break;
+				default:
+					throw new NotSupportedException (string.Format ("Root {0} not supported", rootName));
+			}
+
+			// Returns false when the key does not exist; keys are never created.
+			using (var key = rootKey.OpenSubKey (path, writable: true))
+			{
+				if (key == null)
+				{
+					return false;
+				}
+
+				key.SetValue (name, value, RegistryValueKind.String);
+				return true;
+			}
+		}
+	}
+}
