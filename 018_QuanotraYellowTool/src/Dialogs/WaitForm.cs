@@ -85,7 +85,8 @@ namespace Quanotra.YellowTool.Dialogs
 		private delegate void TextSetter ();
 
 		/// <summary>
-		/// The getter returns the label text.
+		/// The label text; set from the thread that runs the operation, so the label is changed on
+		/// the window's own thread.
 		/// </summary>
 		public string Message
 		{
@@ -95,6 +96,7 @@ namespace Quanotra.YellowTool.Dialogs
 			}
 			set
 			{
+				this.Invoke(new TextSetter(delegate { label.Text = value; }));
 			}
 		}
 
