@@ -200,7 +200,7 @@ namespace Quanotra.YellowTool
 			b2b.BillerID = args[3];
 			
 			if (operation == "upload") {
-				string[] paths = new string[args.Length - 5];
+				string[] paths = new string[args.Length - 4];
 				Array.Copy(args, 4, paths, 0, paths.Length);
 				
 				UploadNativeInvoices(b2b, paths);
@@ -449,15 +449,14 @@ namespace Quanotra.YellowTool
 								MessageBoxButtons.OK, MessageBoxIcon.Error
 							);
 							
-							// The id is the text between the first and second underscore of the
-							// whole path, directories included.
-							output.Write("{0}", path.Split('_')[1]);
+							// The id is the text after the underscore of the file name.
+							output.Write("{0}", System.IO.Path.GetFileName(path).Split('_')[1]);
 							output.Write(";");
 							output.Write("0\r\n");
 						}
 						else
 						{
-							output.Write("{0}", path.Split('_')[1]);
+							output.Write("{0}", System.IO.Path.GetFileName(path).Split('_')[1]);
 							output.Write(";");
 							output.Write("1\r\n");
 						}
@@ -498,7 +497,7 @@ namespace Quanotra.YellowTool
 				log.WriteLine ("{0}, {1} files, {2} format{3}", report.DeliveryDate.ToShortDateString(), report.Count, report.FileType, archive ? "" : ", *** new ***");
 				if (report.Count > 0)  {
 					// Invoice files are saved in the current directory, not under a prefix.
-					B2B.DownloadFile[] downloaded = b2b.GetInvoice (b2b.BillerID, report.DeliveryDate, false);
+					B2B.DownloadFile[] downloaded = b2b.GetInvoice (b2b.BillerID, report.DeliveryDate, archive);
 					WriteDownloadFiles(downloaded, System.IO.Directory.GetCurrentDirectory());
 				}
 			}
