@@ -16,6 +16,14 @@ namespace Quanotra.CresusToolkit
 		}
 
 		/// <summary>
+		/// Purchases and sales documents are not tied to a year: the module always copies the model.
+		/// </summary>
+		public override void CreateFilesBasedOnModel(string modelPath, bool createFromScratch)
+		{
+			this.CreateFilesBasedOnModel (CresusSoftware.AchatsVentes, modelPath);
+		}
+
+		/// <summary>
 		/// The yielded order is the order the thumbprint compares, so it must stay stable between
 		/// calls.
 		/// </summary>

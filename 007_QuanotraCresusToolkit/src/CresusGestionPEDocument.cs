@@ -188,6 +188,19 @@ namespace Quanotra.CresusToolkit
 				   select x;
 		}
 
+		/// <summary>
+		/// One period per yearly accounting file pe-YYYY.cre, in the order of the years, with the
+		/// dates that the file's metadata gives.
+		/// </summary>
+		public IEnumerable<PeriodDefinition> GetDefinedPeriods()
+		{
+			var root = this.GetDocumentDirectoryPath ();
+
+			return from year in this.GetYears ()
+				   let compta = new CresusComptaDocument (Path.Combine (root, string.Format (CultureInfo.InvariantCulture, "pe-{0}.cre", year)))
+				   select new PeriodDefinition (compta.BeginDate, compta.EndDate);
+		}
+
 		public void CreateMissingDocument(CresusSoftware software, int year)
 		{
 			switch (software)
@@ -262,6 +275,17 @@ namespace Quanotra.CresusToolkit
 		public override CresusSoftware GetSoftware()
 		{
 			return CresusSoftware.GestionPE;
+		}
+
+		/// <summary>
+		/// The model is a .pe-backup archive whose entries begin with a folder name: they are
+		/// unpacked into this document's folder.
+		/// </summary>
+		public override void CreateFilesBasedOnModel(string modelPath, bool createFromScratch)
+		{
+			var parent = Path.GetDirectoryName (this.GetDocumentDirectoryPath ());
+
+			new AutoBackup ().UncompressFiles (modelPath, parent, this.FolderName);
 		}
 
 		private T GetDocument<T>(int year, CresusSoftware software, DocumentAccessMode mode)

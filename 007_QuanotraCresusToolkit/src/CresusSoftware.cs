@@ -13,6 +13,11 @@ namespace Quanotra.CresusToolkit
 		Salaires,
 		SalairesCompatible7,
 		Facturation,
-		GestionPE
+		GestionPE,
+
+		// Short names used by the shell for the same modules.
+		Av = AchatsVentes,
+		Fact = Facturation,
+		Pay = SalairesCompatible7
 	}
 }

@@ -46,6 +46,14 @@ namespace Quanotra.CresusToolkit
 			}
 		}
 
+		/// <summary>
+		/// True when both sequences hold equal values in the same order and have the same length.
+		/// </summary>
+		public static bool AreEqual(IEnumerable<T> a, IEnumerable<T> b)
+		{
+			return System.Linq.Enumerable.SequenceEqual (a, b);
+		}
+
 		readonly IEnumerator<T> values;
 
 	}
