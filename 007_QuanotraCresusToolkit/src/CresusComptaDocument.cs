@@ -184,7 +184,8 @@ namespace Quanotra.CresusToolkit
 				arguments = arguments + " /new:" + m.Groups[1].Value;
 			}
 
-			var args = arguments.Split(' ');
+			// Without a tax mode and without /new: there is no argument to add.
+			var args = (arguments ?? "").Split(' ');
 
 			this.CreateFilesBasedOnModel (CresusSoftware.Compta, modelPath, args);
 		}
