@@ -45,7 +45,7 @@ namespace Quanotra.Tests.Toolkit
 			instance.Start (document);
 
 			Assert.True (exited.WaitOne (60000));
-			Assert.Equal (document.GetDocumentPath (), ToolkitData.ModuleLog ("Salaires/salaires8.exe"));
+			Assert.Equal (document.GetDocumentPath (), ToolkitData.ModuleLog ("Salaires/salaires8.exe", dir));
 			document.WaitForOperationsReady ();
 			var zip = Assert.Single (AutoBackup.GetBackupFiles (pe.FolderName, ".zip"));
 			var unzipped = Path.Combine (Path.GetTempPath (), Guid.NewGuid ().ToString ("N"));

@@ -19,7 +19,7 @@ namespace Quanotra.Tests.Toolkit
 			Assert.Equal (Path.Combine (dir, "pe-2024.cre"), pe.ComptaDocument.GetDocumentPath ());
 			Assert.Equal ("compta", File.ReadAllText (pe.ComptaDocument.GetDocumentPath ()));
 			Assert.Equal (new [] { Path.Combine (dir, "pe-2024.cre"), "/basedon:" + Path.Combine (dir, "pe-2023.cre"), "/tva:2" },
-				ToolkitData.ModuleLog ("Compta/CRESUS.EXE").Split ('\t'));
+				ToolkitData.ModuleLog ("Compta/CRESUS.EXE", dir).Split ('\t'));
 			Assert.Equal (new [] { 2023, 2024 }, pe.GetDefinedPeriods ().Select (p => p.End.Year));
 		}
 

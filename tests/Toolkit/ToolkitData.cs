@@ -43,10 +43,11 @@ namespace Quanotra.Tests.Toolkit
 			return "TITLE=Test\nDATEBEG=" + begin + "\nDATEEND=" + end + "\nBEGIN=COMPTES\n" + string.Concat (entries) + "END=COMPTES\n";
 		}
 
-		public static string ModuleLog(string module)
+		/// <summary>The arguments that the module stand-in recorded for a document.</summary>
+		public static string ModuleLog(string module, string document)
 		{
 			var path = Path.Combine (Path.GetDirectoryName (typeof (ToolkitData).Assembly.Location), module);
-			return File.ReadAllLines (Path.ChangeExtension (path, ".log")).Last ();
+			return File.ReadAllLines (Path.ChangeExtension (path, ".log")).Last (line => line.Contains (document));
 		}
 	}
 }
