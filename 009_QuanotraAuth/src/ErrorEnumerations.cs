@@ -29,5 +29,7 @@ namespace Quanotra.Auth
 		UnauthorizedClient,
 		[EnumMember (Value = "unsupported_grant_type")]
 		UnsupportedGrantType,
+		[EnumMember (Value = "invalid_token")]
+		InvalidToken,
 	}
 }
