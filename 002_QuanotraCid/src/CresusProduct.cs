@@ -71,7 +71,7 @@ namespace Quanotra.Cid
 				return CresusProductKind.None;
 			}
 
-			var value = licenseId.Substring(1, 2);
+			var value = licenseId.Substring(0, 2);
 
 			switch (value)
 			{
