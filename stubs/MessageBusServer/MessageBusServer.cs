@@ -4,6 +4,7 @@
 // library's own Repository (a file queue).
 using System;
 using System.IO;
+using System.IO.Pipes;
 using System.Linq;
 using System.ServiceModel;
 using System.Threading;
@@ -22,8 +23,17 @@ namespace Quanotra.Messaging.Server
 			var pipeBinding = new NetNamedPipeBinding { MaxReceivedMessageSize = LocalMessageBusService.MaxMessageSize, TransferMode = TransferMode.Streamed };
 			var tcpBinding = new NetTcpBinding (SecurityMode.Transport, false) { MaxReceivedMessageSize = RemoteMessageBusService.MaxMessageSize, TransferMode = TransferMode.Streamed };
 
+			var pipeAddress = new LocalMessageBusService ().Address;
+
+			// Mono's pipe listener serves each connection with a one-instance pipe server, and the
+			// pipe's socket closes whenever that server is disposed, which resets a client that
+			// connects just then. Two idle servers of the same pipe (Mono names it after the address
+			// path), opened first, keep the socket open; they never accept, so calls reach the host.
+			var pipeName = pipeAddress.AbsolutePath.TrimStart ('/').Replace ('/', '\\');
+			this.pipeKeepers = new[] { new NamedPipeServerStream (pipeName, PipeDirection.InOut, 254), new NamedPipeServerStream (pipeName, PipeDirection.InOut, 254) };
+
 			this.host = new ServiceHost (this);
-			this.host.AddServiceEndpoint (typeof (IMessageBus), pipeBinding, new LocalMessageBusService ().Address);
+			this.host.AddServiceEndpoint (typeof (IMessageBus), pipeBinding, pipeAddress);
 			this.host.AddServiceEndpoint (typeof (IMessageBus), tcpBinding, this.tcpAddress);
 			this.host.Open ();
 		}
@@ -63,6 +73,10 @@ namespace Quanotra.Messaging.Server
 		public void Dispose()
 		{
 			this.host.Close ();
+			foreach (var pipe in this.pipeKeepers)
+			{
+				pipe.Dispose ();
+			}
 		}
 
 		public static void Main(string[] args)
@@ -82,5 +96,6 @@ namespace Quanotra.Messaging.Server
 		private readonly Repository repository;
 		private readonly Uri tcpAddress;
 		private readonly ServiceHost host;
+		private readonly NamedPipeServerStream[] pipeKeepers;
 	}
 }
