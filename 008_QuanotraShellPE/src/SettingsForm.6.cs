@@ -4,7 +4,7 @@ namespace Quanotra.ShellPE
 {
     #region SettingsForm Class
 
-    partial class SettingsForm : System.Windows.Forms.Form
+    partial class SettingsFormV11 : System.Windows.Forms.Form
     {
         /// <summary>
         /// Used to join items into one line of text, for example "a • b".

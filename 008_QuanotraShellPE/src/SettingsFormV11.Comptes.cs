@@ -1,4 +1,4 @@
-using Quanotra.Shell;
+using Quanotra.ShellPE;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;

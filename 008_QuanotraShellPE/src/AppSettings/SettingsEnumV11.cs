@@ -8,7 +8,11 @@ namespace Quanotra.ShellPE.AppSettings
     public enum HeaderDisplayMode
     {
         Hidden = 0,
-        Visible = 1
+        Visible = 1,
+
+        // Names the settings dialog writes for the same two values.
+        NonVisible = Hidden,
+        Shopping = Visible
     }
     #endregion
 
@@ -17,7 +21,11 @@ namespace Quanotra.ShellPE.AppSettings
     public enum TvaDisplayRate
     {
         Hide = 0,
-        Show = 1
+        Show = 1,
+
+        // Names the settings dialog writes for the same two values.
+        No = Hide,
+        Yes = Show
     }
     #endregion
 
@@ -39,6 +47,11 @@ namespace Quanotra.ShellPE.AppSettings
         VJdtAdv = 1,
         VdvAjdt = 2,
         VdvAdv = 3,
+
+        // The two bits that the settings dialog sets and clears one by one: bit 0 gives the
+        // purchase (A) choice Dv, bit 1 the sales (V) choice Dv.
+        Achat = VJdtAdv,
+        Vente = VdvAjdt,
     }
 
     public enum FinanceSettingsVentileEscompte
@@ -50,7 +63,11 @@ namespace Quanotra.ShellPE.AppSettings
     public enum YbSettingsMode
     {
         JamaisFactures = 0,
-        Adhérent = 1
+        Adhérent = 1,
+
+        // Names the settings dialog writes for the same two values.
+        No = JamaisFactures,
+        Yes = Adhérent
     }
 
     public enum YbSettingsVentilation
@@ -70,7 +87,20 @@ namespace Quanotra.ShellPE.AppSettings
         SoumisConvenu = 2,
         SoumisReçu = 3,
         AuForfaitConvenu = 4,
-        AuForfaitReçu = 5
+        AuForfaitReçu = 5,
+
+        // The parts the settings dialog combines: the tax status under Mask (Aucun, Reel,
+        // Forfait) and the Encashment bit (Reçu).
+        Mask = 6,
+        Encashment = 1,
+        Aucun = NonSoumisConvenu,
+        NonSoumis = NonSoumisConvenu,
+        Reel = SoumisConvenu,
+        Forfait = AuForfaitConvenu,
+
+        // The two modes without a VAT number, under the names the main window uses.
+        Normal = NonSoumisConvenu,
+        Decompte = NonSoumisReçu
     }
 
     public enum TvaPrix
