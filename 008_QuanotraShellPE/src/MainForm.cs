@@ -1552,7 +1552,7 @@ namespace Quanotra.ShellPE
                 throw new InvalidOperationException("No document and/or no settings");
             }
 
-            SetupDefaultSettingsV11(this.document.FolderName, settings);
+            SetupDefaultSettingsV11(this.document.FolderName, settings, new List<CresusComptaCompte>(this.document.GetAccounts()));
 
             if (this.document != null)
             {
@@ -1590,10 +1590,10 @@ namespace Quanotra.ShellPE
         /// Ajoute les comptes ainsi que le chemin des fichiers les plus récents dans les settings si elles sont vides v11
         /// </summary>
         /// <param name="settings"></param>
-        private static void SetupDefaultSettingsV11(string folderName, GlobalSettingsV11 settings)
+        private static void SetupDefaultSettingsV11(string folderName, GlobalSettingsV11 settings, IEnumerable<CresusComptaCompte> accounts)
         {
             //Dossier "Documents Crésus" par défaut
-            string drive = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System));
+            string drive = Path.GetPathRoot(typeof(object).Assembly.Location);  // lecteur du système, où se trouve le framework
             string rootPath = Path.Combine(drive, "Documents Crésus\\Gestion PE");
 
             //Chemin de fichier ou de dossier à remplir dans les settings définis par défaut (pour ceux qui ne sont pas vides)
@@ -1641,7 +1641,7 @@ namespace Quanotra.ShellPE
 
             //Comptes
             {
-                if (MainForm.SetupDefaultComptes(settings.Compte))
+                if (MainForm.SetupDefaultComptes(settings.Compte, accounts))
                 {
                     settings.Entreprise.EntêteVisible = HeaderDisplayMode.Visible;
                     settings.Entreprise.EntrepriseVisible = HeaderDisplayMode.Visible;
@@ -1747,7 +1747,7 @@ namespace Quanotra.ShellPE
         private static void SetupDefaultSettingsV12(string folderName,GlobalSettingsV12 settings)
         {
             //Dossier "Documents Crésus" par défaut
-            string drive = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System));
+            string drive = Path.GetPathRoot(typeof(object).Assembly.Location);  // lecteur du système, où se trouve le framework
             string rootPath = Path.Combine(drive, "Documents Crésus\\Gestion PE");
 
             settings.Doc.Chemin = MainForm.SetupDefaultPath(settings.Doc.Chemin, rootPath, folderName, "Documents");
@@ -1760,7 +1760,7 @@ namespace Quanotra.ShellPE
         /// </summary>
         /// <param name="settings"></param>
         /// <returns>Retourne vrai s'il y avait au moins un compte vide (= le doc ne pouvait pas être ouvert auparavant)</returns>
-        private static bool SetupDefaultComptes(CompteSettings settings)
+        private static bool SetupDefaultComptes(CompteSettings settings, IEnumerable<CresusComptaCompte> accounts)
         {
             //Valeurs par défaut si les comptes sont pas définis
             if (string.IsNullOrEmpty(settings.BVR0) && string.IsNullOrEmpty(settings.BVR1) && string.IsNullOrEmpty(settings.DTA0) && string.IsNullOrEmpty(settings.DTA1) && string.IsNullOrEmpty(settings.Yellowbill))
@@ -1772,7 +1772,7 @@ namespace Quanotra.ShellPE
                     if (!string.IsNullOrEmpty(c.DefaultCompte))
                     {
                         string compte = settings.GetCompte(c.Name);
-                        string account = MainForm.SetupDefaultComptes(compte, c.DefaultCompte);
+                        string account = MainForm.SetupDefaultComptes(compte, SettingsFormV11.DefaultCompteIn(c.DefaultCompte, accounts));
                         settings.SetCompte(c.Name, account);
                     }
                 }

@@ -109,6 +109,24 @@ namespace Quanotra.ShellPE
             }
         }
 
+        /// <summary>
+        /// A default written "ancien|nouveau" names the account of the chart used before 2014 and
+        /// the one of the current chart: returns the one that the folder's chart holds, else the
+        /// current one. A default without "|" is returned as it is.
+        /// </summary>
+        public static string DefaultCompteIn(string defaultCompte, IEnumerable<Quanotra.CresusToolkit.CresusComptaCompte> comptes)
+        {
+            string[] numbers = defaultCompte.Split('|');
+            foreach (string number in numbers)
+            {
+                if (System.Linq.Enumerable.Any(comptes, x => x.Number == number))
+                {
+                    return number;
+                }
+            }
+            return numbers[numbers.Length - 1];
+        }
+
 
         private void ComptesCreate()
         {

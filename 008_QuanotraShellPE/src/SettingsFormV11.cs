@@ -72,6 +72,10 @@ namespace Quanotra.ShellPE
             // The salary account list must be assigned before ComptesCreate builds the account
             // controls from it.
             this.comptesSalaires = SettingsFormV11.ComptesList;
+            foreach (var compte in this.comptesSalaires)
+            {
+                compte.DefaultCompte = SettingsFormV11.DefaultCompteIn(compte.DefaultCompte, this.comptes);
+            }
             this.ComptesCreate();
 
 
