@@ -80,7 +80,7 @@ namespace Quanotra.ShellPE
                         error = BackupRestoreMandatFormResources.ErrorMandatExiste;
                     }
                 }
-                catch (IOException)
+                catch
                 {
                     error = BackupRestoreMandatFormResources.ErrorMandatNonCree;
                 }

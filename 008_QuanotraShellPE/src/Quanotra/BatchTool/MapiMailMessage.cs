@@ -52,8 +52,7 @@ namespace Quanotra.BatchTool
 
 		/// <summary>
 		/// Hands the message to the mail program on a new thread and returns that thread; join
-		/// it to know when the user has sent or dropped the message. The result code of the mail
-		/// call is kept in LastError.
+		/// it to know when the user has sent or dropped the message.
 		/// </summary>
 		public Thread ShowDialog()
 		{
@@ -61,11 +60,6 @@ namespace Quanotra.BatchTool
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.Start();
 			return thread;
-		}
-
-		public int LastError
-		{
-			get; private set;
 		}
 
 		private void Send()
@@ -84,7 +78,7 @@ namespace Quanotra.BatchTool
 
 				try
 				{
-					this.LastError = MAPIHelperInterop.MAPISendMail(IntPtr.Zero, IntPtr.Zero, message, MAPIHelperInterop.MAPI_LOGON_UI | MAPIHelperInterop.MAPI_DIALOG, 0);
+					MAPIHelperInterop.MAPISendMail(IntPtr.Zero, IntPtr.Zero, message, MAPIHelperInterop.MAPI_LOGON_UI | MAPIHelperInterop.MAPI_DIALOG, 0);
 				}
 				finally
 				{
