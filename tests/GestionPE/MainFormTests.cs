@@ -7,6 +7,10 @@ using Quanotra.CresusToolkit;
 using Quanotra.ShellPE;
 using Xunit;
 
+// The main window sets the toolkit's process-wide context (main window, PE mode, working folder):
+// no other test may run meanwhile.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Quanotra.Tests.GestionPE
 {
     public class MainFormTests
@@ -43,6 +47,9 @@ namespace Quanotra.Tests.GestionPE
             string[] shown = null;
             string[] years = null;
             Exception error = null;
+            bool enablePE = CresusContext.EnablePE;
+            AutoBackup autoBackup = CresusContext.AutoBackup;
+            string workingDirectory = CresusContext.WorkingDirectory;
 
             var thread = new Thread(() =>
             {
@@ -77,6 +84,9 @@ namespace Quanotra.Tests.GestionPE
                 finally
                 {
                     CresusContext.DefineMainWindow(null);
+                    CresusContext.EnablePE = enablePE;
+                    CresusContext.AutoBackup = autoBackup;
+                    CresusContext.WorkingDirectory = workingDirectory;
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
