@@ -82,6 +82,28 @@ namespace Quanotra.Tests.Settings
         }
 
         [Fact]
+        public void MainFormFillsDefaultAccountsAndFoldersBeforeTheV11Dialog()
+        {
+            var doc = this.Folder(true);
+            var settings = GlobalSettingsV11.Deserialize(doc);
+            typeof(MainForm).GetMethod("SetupDefaultSettingsV11", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .Invoke(null, new object[] { doc.FolderName, settings, doc.GetAccounts().ToList() });
+            try
+            {
+                Assert.Equal("3800", settings.Compte.EscompteAccordé);  // "3900|3800": the one this chart holds
+                Assert.Equal("4200", settings.Compte.ArticleDébit);
+                Assert.True(Path.IsPathRooted(settings.Doc.Chemin));
+                Assert.EndsWith(doc.FolderName, settings.Doc.Chemin);
+                Assert.True(Directory.Exists(settings.Doc.Chemin));
+            }
+            finally
+            {
+                Directory.Delete(settings.Doc.Chemin);
+                Directory.Delete(settings.Yb.Chemin);
+            }
+        }
+
+        [Fact]
         public void ValidationRulesAcceptValidAndRefuseWrongValues()
         {
             Assert.Null(ValidatingProcedure.IsMultiLine("Rue 1\r\nCase 2\r\nEtage 3", 3));
