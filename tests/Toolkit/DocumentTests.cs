@@ -24,6 +24,17 @@ namespace Quanotra.Tests.Toolkit
 		}
 
 		[Fact]
+		public void NewInvoicingDocumentIsCopiedFromTheTemplates()
+		{
+			var pe = ToolkitData.NewFolder ();
+
+			pe.SelectYear (2024, null).Join ();
+
+			Assert.Equal (Path.Combine (pe.GetDocumentDirectoryPath (), "pe.fac"), pe.FactDocument.GetDocumentPath ());
+			Assert.True (File.Exists (pe.FactDocument.GetDocumentPath ()));
+		}
+
+		[Fact]
 		public void AccountsAndPeriodsAreReadFromTheYearlyDocuments()
 		{
 			var pe = ToolkitData.NewFolder (
@@ -66,9 +77,6 @@ namespace Quanotra.Tests.Toolkit
 		{
 			var pe = ToolkitData.NewFolder ("pe-2024.crp", "NUM=1\n");
 
-			// No earlier year and no Templates folder: nothing to create the year from.
-			pe.CreateMissingDocument (CresusSoftware.Compta, 2024);
-			Assert.Null (pe.ComptaDocument);
 			Assert.Throws<ArgumentException> (() => pe.CreateMissingDocument (CresusSoftware.Compta, 1990));
 			Assert.Throws<InvalidOperationException> (() => pe.CreateMissingDocument (CresusSoftware.AchatsVentes, 2024));
 			Assert.Throws<InvalidOperationException> (() => new CresusGestionPEDocument (pe.GetDocumentPath ()).GetAccounts ());
