@@ -29,12 +29,12 @@ namespace Quanotra.ShellPE
 
         /// <summary>
         /// Items are added to the list box and to processes in the same order so an index selects
-        /// the matching process; processes is not cleared here, so a second call would misalign
-        /// them.
+        /// the matching process; both are cleared first, so a second call keeps them aligned.
         /// </summary>
         public void SetRunningInstances(IEnumerable<Quanotra.CresusToolkit.CresusInstance> running)
         {
             this.listBox.Items.Clear();
+            this.processes.Clear();
 
             foreach (Quanotra.CresusToolkit.CresusInstance item in running)
             {
