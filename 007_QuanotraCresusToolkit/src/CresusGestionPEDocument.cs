@@ -450,10 +450,10 @@ namespace Quanotra.CresusToolkit
 				var source  = Path.Combine (path, file);
 				var target2 = Path.Combine (dest, file.Replace (facTemplateFileName + ".fac", facTargetFileName + ".fac"));
 
-				if (Path.GetFileNameWithoutExtension (target2) == facTemplateFileName)
+				if (facTemplateFileName != facTargetFileName && Path.GetFileNameWithoutExtension (target2) == facTemplateFileName)
 				{
-					// Renamed template files go into the pe.edb subfolder rather than beside
-					// pe.fac.
+					// Files of a PE_x model are renamed into the pe.edb subfolder rather than
+					// beside pe.fac; those of the pe model keep their place.
 					target2 = Path.Combine (dest, "pe.edb", facTargetFileName + Path.GetExtension (target2));
 				}
 
