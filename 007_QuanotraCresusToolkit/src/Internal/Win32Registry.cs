@@ -6,6 +6,10 @@ namespace Quanotra.CresusToolkit.Internal
 {
 	public static class Win32Registry
 	{
+		// One key at a time: Mono's file-backed registry shares one entry between the keys that threads
+		// open on the same path, and the first to close it leaves the others reading nothing.
+		private static readonly object exclusion = new object ();
+
 		public static string ReadStringValue(string path, string name)
 		{
 			// Path must start with a 4-letter root and a separator, e.g. "HKCU\SOFTWARE\X" gives
@@ -26,6 +30,7 @@ namespace Quanotra.CresusToolkit.Internal
 					throw new NotSupportedException (string.Format ("Root {0} not supported", rootName));
 			}
 
+			lock (Win32Registry.exclusion)
 			using (var key = rootKey.OpenSubKey (path))
 			{
 				// A missing key and a missing value both yield null, so callers can apply defaults
@@ -77,6 +82,7 @@ namespace Quanotra.CresusToolkit.Internal
 			}
 
 			// Returns false when the key does not exist; keys are never created.
+			lock (Win32Registry.exclusion)
 			using (var key = rootKey.OpenSubKey (path, writable: true))
 			{
 				if (key == null)
