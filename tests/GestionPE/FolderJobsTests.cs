@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -141,7 +142,8 @@ namespace Quanotra.Tests.GestionPE
             string name = MainWindow.NewFolder(1, year);
             string cre = MainWindow.Folder(name, "pe-" + year + ".cre");
             string backups = Path.Combine(Path.GetDirectoryName(CresusEnvironment.GetGestionPERootDataDirectory()), "Backup", name);
-            bool[] running = null;
+            bool[] during = null;
+            bool after = false;
 
             MainWindow.Run(form =>
             {
@@ -151,12 +153,13 @@ namespace Quanotra.Tests.GestionPE
                 MainWindow.Click(form, "startComptaButton");
                 // The module saves the year's accounting while it runs.
                 File.WriteAllText(cre, "changed");
-                running = new[] { picture.Visible, years.Enabled };
+                during = new[] { picture.Visible, years.Enabled };
                 MainWindow.WaitUntil(() => !picture.Visible && Directory.Exists(backups) && Directory.GetFiles(backups).Length == 1);
-                running = running.Concat(new[] { years.Enabled }).ToArray();
+                after = years.Enabled;
             });
 
-            Assert.Equal(new[] { true, false, true }, running);
+            Assert.Equal(new[] { true, false }, during);
+            Assert.True(after);
             Assert.StartsWith("/key:\t" + cre + "\t/PE:", ToolkitData.ModuleLog("Compta/CRESUS.EXE", cre));
             // Dated backups: the document that changed when the module exited, the whole folder when the window closed.
             Assert.Equal(new[] { name + ".pe-backup", "pe-" + year + ".cre.zip" }, Directory.GetFiles(backups).Select(f => Path.GetFileName(f).Substring(20)).OrderBy(f => f, StringComparer.Ordinal));
@@ -167,7 +170,7 @@ namespace Quanotra.Tests.GestionPE
         {
             string name = MainWindow.NewFolder(1, year);
             string next = MainWindow.Folder(name, "pe-" + (year + 1) + ".cre");
-            bool[] made = null;
+            var made = new List<bool>();
 
             MainWindow.Run(form =>
             {
@@ -179,7 +182,7 @@ namespace Quanotra.Tests.GestionPE
                 {
                     MainWindow.When("MessageBoxForm", dialog => dialog.Controls.OfType<Button>().Single(b => b.Text == answer).PerformClick());
                     MainWindow.Click(form, "startComptaButton");
-                    made = (made ?? new bool[0]).Concat(new[] { File.Exists(next) }).ToArray();
+                    made.Add(File.Exists(next));
                 }
                 MainWindow.WaitUntil(() => !form.HasRunningInstances);
             });
