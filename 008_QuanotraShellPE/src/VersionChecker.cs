@@ -89,27 +89,25 @@ namespace Quanotra.ShellPE
 
             string answer = null;
 
-            if (this.IsNetworkAvailable == true)
+            // Asked even when the machine reports no network: a server on this machine still answers.
+            try
             {
-                try
-                {
-                    var request = WebRequest.Create(url);
-                    request.Timeout = 15000;
+                var request = WebRequest.Create(url);
+                request.Timeout = 15000;
 
-                    using (var response = request.GetResponse())
-                    using (var reader = new StreamReader(response.GetResponseStream()))
-                    {
-                        answer = reader.ReadLine();
-                    }
-                }
-                catch (WebException)
+                using (var response = request.GetResponse())
+                using (var reader = new StreamReader(response.GetResponseStream()))
                 {
-                    answer = null;
+                    answer = reader.ReadLine();
                 }
-                catch (IOException)
-                {
-                    answer = null;
-                }
+            }
+            catch (WebException)
+            {
+                answer = null;
+            }
+            catch (IOException)
+            {
+                answer = null;
             }
 
             Version latest;
