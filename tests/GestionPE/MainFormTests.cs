@@ -77,6 +77,7 @@ namespace Quanotra.Tests.GestionPE
                 finally
                 {
                     CresusContext.DefineMainWindow(null);
+                    CresusContext.EnablePE = false;
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
