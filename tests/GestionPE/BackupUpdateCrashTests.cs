@@ -95,29 +95,33 @@ namespace Quanotra.Tests.GestionPE
         public void UpdateAnswerIsShownForTheCurrentAndForANewerVersion()
         {
             NewFolder();
-            // The vendor's server, on this machine: the latest version on the answer's first line.
+            // The vendor's server, on this machine: the latest version on the answer's first line. A plain socket:
+            // Mono's HttpListener reads a request's address with the system code page, which the code-page
+            // provider that Bacchus registers for the whole process cannot give under Mono (kernel32 GetCPInfoExW).
             var port = new TcpListener(IPAddress.Loopback, 0);
             port.Start();
             string url = "http://127.0.0.1:" + ((IPEndPoint) port.LocalEndpoint).Port + "/";
-            port.Stop();
             string latest = null;
-            var server = new HttpListener();
-            server.Prefixes.Add(url);
-            server.Start();
             new Thread(() =>
             {
                 try
                 {
-                    for (HttpListenerContext request; ; request.Response.Close())
+                    for (; ; )
                     {
-                        request = server.GetContext();
-                        var answer = Encoding.ASCII.GetBytes(latest + "\r\n");
-                        request.Response.OutputStream.Write(answer, 0, answer.Length);
+                        using (var client = port.AcceptTcpClient())
+                        using (var stream = client.GetStream())
+                        {
+                            for (var request = new StreamReader(stream, Encoding.ASCII); !string.IsNullOrEmpty(request.ReadLine());)
+                            {
+                            }
+                            var answer = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\n\r\n" + latest + "\r\n");
+                            stream.Write(answer, 0, answer.Length);
+                        }
                     }
                 }
-                catch (Exception) when (!server.IsListening)
+                catch (Exception e) when (e is SocketException || e is IOException)
                 {
-                    // Closed at the end of the test.
+                    // Stopped at the end of the test.
                 }
             }) { IsBackground = true }.Start();
             var shown = new string[2];
@@ -145,7 +149,7 @@ namespace Quanotra.Tests.GestionPE
             }
             finally
             {
-                server.Close();
+                port.Stop();
             }
 
             Assert.Equal("Le logiciel est à jour | Version installée : 1.0.0 | Il n'existe pas de version plus récente.", shown[0]);
