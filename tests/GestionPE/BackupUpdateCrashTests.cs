@@ -192,13 +192,17 @@ namespace Quanotra.Tests.GestionPE
 
             OnMainForm(form =>
             {
-                var maintenance = (Form) typeof(MainForm).GetField("godModeForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                maintenance.Owner = form;
-                maintenance.Show();
-                Find(maintenance, "godModeIdTextBox").Text = "ABC-00-99" + new string('7', 15);
-                seen = new object[] { maintenance.BackColor, CresusInstance.GodModeId };
-                maintenance.Close();
-                seen = seen.Concat(new object[] { maintenance.Visible, maintenance.IsDisposed }).ToArray();
+                // Disposed at the end: the program keeps it for its process's life, and a window left open stays
+                // in the process's Application.OpenForms, where the tests after would find it.
+                using (var maintenance = (Form) typeof(MainForm).GetField("godModeForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))
+                {
+                    maintenance.Owner = form;
+                    maintenance.Show();
+                    Find(maintenance, "godModeIdTextBox").Text = "ABC-00-99" + new string('7', 15);
+                    seen = new object[] { maintenance.BackColor, CresusInstance.GodModeId };
+                    maintenance.Close();
+                    seen = seen.Concat(new object[] { maintenance.Visible, maintenance.IsDisposed }).ToArray();
+                }
             });
 
             Assert.Equal(new object[] { Color.Salmon, null, false, false }, seen);
