@@ -21,6 +21,7 @@ namespace Quanotra.Tests.GestionPE
     /// The main window's backup, safe, update, Internet assistant, maintenance and crash report jobs,
     /// each started as a user does on a folder of the test's own.
     /// </summary>
+    [Collection("GestionPE")]
     public class BackupUpdateCrashTests
     {
         [Fact]
@@ -33,11 +34,11 @@ namespace Quanotra.Tests.GestionPE
 
             OnMainForm(form =>
             {
-                Click(form, "showBackupRestoreFormButton");
+                MainWindow.Click(form, "showBackupRestoreFormButton");
                 form.UnzipDocument(target, restored);
                 opened = form.Document.FolderName;
             },
-            When("BackupRestoreForm", f => Click(f, "backupButton")),
+            When("BackupRestoreForm", f => MainWindow.Click(f, "backupButton")),
             When("DialogForm", f =>
             {
                 f.Controls.OfType<ComboBox>().First(c => c.Text == pe.FolderName).Text = target;
@@ -67,15 +68,15 @@ namespace Quanotra.Tests.GestionPE
                 OnMainForm(form =>
                 {
                     window = form.Handle.ToInt64();
-                    Click(form, "showBackupRestoreFormButton");
+                    MainWindow.Click(form, "showBackupRestoreFormButton");
                 },
-                When("BackupRestoreForm", f => Click(f, "sendToSafeButton")),
+                When("BackupRestoreForm", f => MainWindow.Click(f, "sendToSafeButton")),
                 When("CryptoBackupSelectionForm", f =>
                 {
-                    var list = (ListBox) Find(f, "listBox");
+                    var list = MainWindow.Find<ListBox>(f, "listBox");
                     offered = list.Items.Cast<object>().ToArray();
                     list.SelectedIndex = 0;
-                    Click(f, "buttonOK");
+                    MainWindow.Click(f, "buttonOK");
                 }));
 
                 var args = ToolkitData.ModuleLog("CryptoBackup.exe", pe.FolderName).Split('\t');
@@ -131,17 +132,17 @@ namespace Quanotra.Tests.GestionPE
                 OnMainForm(form =>
                 {
                     var checker = (VersionChecker) typeof(MainForm).GetField("checker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                    var button = Find(form, "checkForUpdatesButton");
+                    var button = MainWindow.Find<Button>(form, "checkForUpdatesButton");
                     foreach (var version in new[] { checker.CurrentVersion, "99.0.0.0" })
                     {
                         latest = version;
                         // A check already running (the vendor's, at start) is let finish first.
-                        Assert.True(Until(() =>
+                        MainWindow.WaitUntil(() =>
                         {
                             checker.StartCheck(url + "?version=" + checker.CurrentVersion);
                             return checker.IsCheckSuccessful && checker.NewerVersion == version && button.Enabled;
-                        }));
-                        ((Button) button).PerformClick();
+                        });
+                        button.PerformClick();
                     }
                 },
                 When("UpdateForm", f => shown[0] = Answer(f)),
@@ -167,8 +168,8 @@ namespace Quanotra.Tests.GestionPE
 
             OnMainForm(form =>
             {
-                var button = (Button) Find(form, "startInternetAssistantButton");
-                Assert.True(Until(() => button.Enabled));
+                var button = MainWindow.Find<Button>(form, "startInternetAssistantButton");
+                MainWindow.WaitUntil(() => button.Enabled);
 
                 // A running assistant holds the semaphore: it is not started again.
                 var handle = semaphore.GetMethod("CreateSemaphore").Invoke(null, new object[] { IntPtr.Zero, 0, 1, "QuanotraInternetAssistantSemaphore" });
@@ -176,7 +177,7 @@ namespace Quanotra.Tests.GestionPE
                 semaphore.GetMethod("CloseHandle").Invoke(null, new[] { handle });
 
                 button.PerformClick();
-                Assert.True(Until(() => starts() > before));
+                MainWindow.WaitUntil(() => starts() > before);
                 Thread.Sleep(1000);
             });
 
@@ -198,7 +199,7 @@ namespace Quanotra.Tests.GestionPE
                 {
                     maintenance.Owner = form;
                     maintenance.Show();
-                    Find(maintenance, "godModeIdTextBox").Text = "ABC-00-99" + new string('7', 15);
+                    MainWindow.Find<TextBox>(maintenance, "godModeIdTextBox").Text = "ABC-00-99" + new string('7', 15);
                     seen = new object[] { maintenance.BackColor, CresusInstance.GodModeId };
                     maintenance.Close();
                     seen = seen.Concat(new object[] { maintenance.Visible, maintenance.IsDisposed }).ToArray();
@@ -256,8 +257,7 @@ namespace Quanotra.Tests.GestionPE
         static CresusGestionPEDocument NewFolder(params string[] files)
         {
             var pe = ToolkitData.NewFolder(files);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "quanotra-tests", "config"));
-            File.WriteAllText(CresusEnvironment.GetSettingsPath(), "DocumentName: " + pe.FolderName + "\n");
+            MainWindow.OpensFirst(pe.FolderName);
             return pe;
         }
 
@@ -269,73 +269,38 @@ namespace Quanotra.Tests.GestionPE
         {
             Exception error = null;
             int answered = 0;
-            var thread = new Thread(() =>
+            MainWindow.Run(form =>
             {
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                try
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
                 {
-                    WindowsFormsSynchronizationContext.AutoInstall = false;
-                    SynchronizationContext.SetSynchronizationContext(new ThisThread());
-                    using (var form = new MainForm())
+                    timer.Tick += (sender, e) =>
                     {
-                        timer.Tick += (sender, e) =>
+                        var open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => answered < answers.Length && f.Visible && f.GetType().Name == answers[answered].form);
+                        if (open != null)
                         {
-                            var open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => answered < answers.Length && f.Visible && f.GetType().Name == answers[answered].form);
-                            if (open != null)
+                            // Answered after the tick: the timer ticks again in the windows that the answer opens.
+                            var answer = answers[answered++].answer;
+                            open.BeginInvoke((Action) (() =>
                             {
-                                // Answered after the tick: the timer ticks again in the windows that the answer opens.
-                                var answer = answers[answered++].answer;
-                                open.BeginInvoke((Action) (() =>
+                                try
                                 {
-                                    try
-                                    {
-                                        answer(open);
-                                    }
-                                    catch (Exception failure)
-                                    {
-                                        error = error ?? failure;
-                                        open.Close();
-                                    }
-                                }));
-                            }
-                        };
-                        form.Show();
-                        timer.Start();
-                        job(form);
-                        form.Close();
-                    }
+                                    answer(open);
+                                }
+                                catch (Exception failure)
+                                {
+                                    error = error ?? failure;
+                                    open.Close();
+                                }
+                            }));
+                        }
+                    };
+                    timer.Start();
+                    job(form);
                 }
-                catch (Exception failure)
-                {
-                    error = error ?? failure;
-                }
-                finally
-                {
-                    timer.Dispose();
-                    CresusContext.DefineMainWindow(null);
-                    CresusContext.EnablePE = false;
-                    WindowsFormsSynchronizationContext.AutoInstall = true;
-                }
-            }) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
+            });
 
-            Assert.True(thread.Join(TimeSpan.FromMinutes(2)));
             Assert.Null(error);
             Assert.Equal(answers.Length, answered);
-        }
-
-        /// <summary>
-        /// Runs what is posted to it on the thread that made it, as the program's one window thread does
-        /// (Mono's own context posts to the first window thread of the process, ended with its test).
-        /// </summary>
-        sealed class ThisThread : SynchronizationContext
-        {
-            readonly Control control = new Control();
-
-            public ThisThread() => this.control.Handle.ToInt64();
-
-            public override void Post(SendOrPostCallback d, object state) => this.control.BeginInvoke(d, state);
         }
 
         static bool Kill(Process program)
@@ -346,30 +311,13 @@ namespace Quanotra.Tests.GestionPE
 
         static (string, Action<Form>) When(string form, Action<Form> answer) => (form, answer);
 
-        static Control Find(Control parent, string name) => parent.Controls.Find(name, true).Single();
-
-        static void Click(Control parent, string name) => ((Button) Find(parent, name)).PerformClick();
-
         /// <summary>Reads the update window's texts, then closes it.</summary>
         static string Answer(Form update)
         {
-            var text = string.Join(" | ", new[] { update.Text, Find(update, "labelText1").Text, Find(update, "labelText2").Text }.Concat(Find(update, "downloadButton").Visible ? new[] { "download" } : new string[0]));
-            Click(update, "closeButton");
+            Func<string, Control> find = name => MainWindow.Find<Control>(update, name);
+            var text = string.Join(" | ", new[] { update.Text, find("labelText1").Text, find("labelText2").Text }.Concat(find("downloadButton").Visible ? new[] { "download" } : new string[0]));
+            MainWindow.Click(update, "closeButton");
             return text;
-        }
-
-        /// <summary>Lets the window's messages run until done, for a minute at most.</summary>
-        static bool Until(Func<bool> done)
-        {
-            for (var until = DateTime.Now.AddMinutes(1); !done(); Thread.Sleep(20))
-            {
-                if (DateTime.Now > until)
-                {
-                    return false;
-                }
-                Application.DoEvents();
-            }
-            return true;
         }
     }
 }

@@ -75,8 +75,14 @@ namespace Quanotra.Tests.GestionPE
                 File.WriteAllText(doc + ".salx", "");
                 File.WriteAllText(doc + ".crp", string.Format("DATEBEG={0:dd.MM.yyyy}\nDATEEND={1:dd.MM.yyyy}\nBEGIN=COMPTES\nEND=COMPTES\n", begin, begin.AddYears(1).AddDays(-1)));
             }
-            File.WriteAllText(CresusEnvironment.GetSettingsPath(), "DocumentName: " + name + "\n");
+            MainWindow.OpensFirst(name);
             return name;
+        }
+
+        /// <summary>Makes the folder the one that the main window opens first, as the program leaves it when it closes.</summary>
+        public static void OpensFirst(string name)
+        {
+            File.WriteAllText(CresusEnvironment.GetSettingsPath(), "DocumentName: " + name + "\n");
         }
 
         public static string Folder(string name, string file = "")
@@ -84,7 +90,12 @@ namespace Quanotra.Tests.GestionPE
             return Path.Combine(CresusEnvironment.GetGestionPEDataDirectory(name), file);
         }
 
-        /// <summary>Opens the main window in French on a thread of its own, runs the job on it, then closes it.</summary>
+        /// <summary>
+        /// Opens the main window in French on a thread of its own, runs the job on it, then closes it. What the
+        /// program posts to the window's thread (the version checker's news) runs on it, as on a program's one
+        /// window thread: Mono's own context would post to the first window thread of the process, which ends
+        /// with its test.
+        /// </summary>
         public static void Run(Action<MainForm> job)
         {
             ExceptionDispatchInfo error = null;
@@ -95,6 +106,8 @@ namespace Quanotra.Tests.GestionPE
             {
                 try
                 {
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    SynchronizationContext.SetSynchronizationContext(new ThisThread());
                     using (var form = new MainForm())
                     {
                         form.Show();
@@ -108,17 +121,28 @@ namespace Quanotra.Tests.GestionPE
                 }
                 finally
                 {
+                    WindowsFormsSynchronizationContext.AutoInstall = true;
                     CresusContext.DefineMainWindow(null);
                     CresusContext.EnablePE = enablePE;
                     CresusContext.AutoBackup = autoBackup;
                     CresusContext.WorkingDirectory = workingDirectory;
                 }
-            });
+            }) { IsBackground = true };
             thread.CurrentUICulture = new CultureInfo("fr-CH");
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            thread.Join();
+            Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "Timed out");
             error?.Throw();
+        }
+
+        /// <summary>Runs what is posted to it on the thread that made it.</summary>
+        sealed class ThisThread : SynchronizationContext
+        {
+            readonly Control control = new Control();
+
+            public ThisThread() => this.control.Handle.ToInt64();
+
+            public override void Post(SendOrPostCallback d, object state) => this.control.BeginInvoke(d, state);
         }
 
         /// <summary>Lets the window work until the condition holds: documents are looked up and modules run on other threads.</summary>
