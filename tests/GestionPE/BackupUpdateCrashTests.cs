@@ -214,7 +214,8 @@ namespace Quanotra.Tests.GestionPE
         {
             // The safe's slot count is no number: opening the backup window makes the program crash.
             const string key = @"SOFTWARE\Quanotra\EpBackup\CryptoBackup";
-            NewFolder();
+            // A folder with its year's documents: the program starts no module to make them, whose threads would log.
+            MainWindow.NewFolder(1, DateTime.Now.Year);
             File.AppendAllLines(CresusEnvironment.GetLogFilePath(), Enumerable.Range(0, 1000).Select(i => "filler " + i));
             var outbox = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             var started = DateTime.Now.AddSeconds(-1);

@@ -1,9 +1,10 @@
 /* Test helper for GestionPE's crash report: the report ends the process, so the test runs
    GestionPE's own Main (GestionPE.exe beside this program) in a process of its own. As a user
-   would, this clicks the main window's button named by its argument once it is enabled, then
-   answers the report's question (mail it?) Yes. Once the program has ended the process, this ends
-   it at once with the program's exit code: Mono then finalizes the windows and timers left open,
-   and their finalizers can throw, which would report a second crash over the first. */
+   would, this clicks the main window's button named by its argument once it and the module
+   buttons are enabled, then answers the report's question (mail it?) Yes. Once the program has
+   ended the process, this ends it at once with the program's exit code: Mono then finalizes the
+   windows and timers left open, and their finalizers can throw, which would report a second crash
+   over the first. */
 using System;
 using System.IO;
 using System.Linq;
@@ -25,7 +26,10 @@ namespace Quanotra.Tests.CrashHost
 			{
 				var forms = Application.OpenForms.Cast<Form> ().Where (f => f.Visible).ToArray ();
 				var question = forms.FirstOrDefault (f => f.GetType ().Name == "MessageBoxForm");
-				var button = forms.Where (f => f.GetType ().Name == "MainForm").SelectMany (f => f.Controls.Find (args[0], true)).FirstOrDefault (b => b.Enabled);
+				// Only once the year's documents are looked up (the module buttons follow): till then another thread
+				// of the program writes to the log, and of two lines written at once, one is lost.
+				var main = forms.FirstOrDefault (f => f.GetType ().Name == "MainForm" && f.Controls.Find ("startSalairesButton", true).Single ().Enabled);
+				var button = main?.Controls.Find (args[0], true).FirstOrDefault (b => b.Enabled);
 				if (question != null)
 				{
 					question.Controls.OfType<Button> ().First ().PerformClick ();
