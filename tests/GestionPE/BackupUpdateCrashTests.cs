@@ -162,6 +162,9 @@ namespace Quanotra.Tests.GestionPE
         {
             NewFolder();
             var log = Path.Combine(Path.GetTempPath(), "InternetAssistant.log");
+            var copy = Path.Combine(Path.GetTempPath(), "InternetAssistant.exe");
+            // The copy that the test's last run left proves nothing.
+            File.Delete(copy);
             Func<int> starts = () => File.Exists(log) ? File.ReadAllLines(log).Length : 0;
             int before = starts();
             var semaphore = typeof(CresusContext).Assembly.GetType("Quanotra.CresusToolkit.Internal.Win32Semaphore");
@@ -182,7 +185,7 @@ namespace Quanotra.Tests.GestionPE
             });
 
             Assert.Equal(before + 1, starts());
-            Assert.True(File.Exists(Path.Combine(Path.GetTempPath(), "InternetAssistant.exe")));
+            Assert.True(File.Exists(copy));
         }
 
         [Fact]
