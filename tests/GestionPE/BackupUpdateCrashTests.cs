@@ -21,6 +21,7 @@ namespace Quanotra.Tests.GestionPE
     /// The main window's backup, safe, update, Internet assistant, maintenance and crash report jobs,
     /// each started as a user does on a folder of the test's own.
     /// </summary>
+    [Collection("GestionPE")]
     public class BackupUpdateCrashTests
     {
         [Fact]
@@ -33,11 +34,11 @@ namespace Quanotra.Tests.GestionPE
 
             OnMainForm(form =>
             {
-                Click(form, "showBackupRestoreFormButton");
+                MainWindow.Click(form, "showBackupRestoreFormButton");
                 form.UnzipDocument(target, restored);
                 opened = form.Document.FolderName;
             },
-            When("BackupRestoreForm", f => Click(f, "backupButton")),
+            When("BackupRestoreForm", f => MainWindow.Click(f, "backupButton")),
             When("DialogForm", f =>
             {
                 f.Controls.OfType<ComboBox>().First(c => c.Text == pe.FolderName).Text = target;
@@ -67,15 +68,15 @@ namespace Quanotra.Tests.GestionPE
                 OnMainForm(form =>
                 {
                     window = form.Handle.ToInt64();
-                    Click(form, "showBackupRestoreFormButton");
+                    MainWindow.Click(form, "showBackupRestoreFormButton");
                 },
-                When("BackupRestoreForm", f => Click(f, "sendToSafeButton")),
+                When("BackupRestoreForm", f => MainWindow.Click(f, "sendToSafeButton")),
                 When("CryptoBackupSelectionForm", f =>
                 {
-                    var list = (ListBox) Find(f, "listBox");
+                    var list = MainWindow.Find<ListBox>(f, "listBox");
                     offered = list.Items.Cast<object>().ToArray();
                     list.SelectedIndex = 0;
-                    Click(f, "buttonOK");
+                    MainWindow.Click(f, "buttonOK");
                 }));
 
                 var args = ToolkitData.ModuleLog("CryptoBackup.exe", pe.FolderName).Split('\t');
@@ -95,29 +96,33 @@ namespace Quanotra.Tests.GestionPE
         public void UpdateAnswerIsShownForTheCurrentAndForANewerVersion()
         {
             NewFolder();
-            // The vendor's server, on this machine: the latest version on the answer's first line.
+            // The vendor's server, on this machine: the latest version on the answer's first line. A plain socket:
+            // Mono's HttpListener reads a request's address with the system code page, which the code-page
+            // provider that Bacchus registers for the whole process cannot give under Mono (kernel32 GetCPInfoExW).
             var port = new TcpListener(IPAddress.Loopback, 0);
             port.Start();
             string url = "http://127.0.0.1:" + ((IPEndPoint) port.LocalEndpoint).Port + "/";
-            port.Stop();
             string latest = null;
-            var server = new HttpListener();
-            server.Prefixes.Add(url);
-            server.Start();
             new Thread(() =>
             {
                 try
                 {
-                    for (HttpListenerContext request; ; request.Response.Close())
+                    for (; ; )
                     {
-                        request = server.GetContext();
-                        var answer = Encoding.ASCII.GetBytes(latest + "\r\n");
-                        request.Response.OutputStream.Write(answer, 0, answer.Length);
+                        using (var client = port.AcceptTcpClient())
+                        using (var stream = client.GetStream())
+                        {
+                            for (var request = new StreamReader(stream, Encoding.ASCII); !string.IsNullOrEmpty(request.ReadLine());)
+                            {
+                            }
+                            var answer = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\n\r\n" + latest + "\r\n");
+                            stream.Write(answer, 0, answer.Length);
+                        }
                     }
                 }
-                catch (Exception) when (!server.IsListening)
+                catch (Exception e) when (e is SocketException || e is IOException)
                 {
-                    // Closed at the end of the test.
+                    // Stopped at the end of the test.
                 }
             }) { IsBackground = true }.Start();
             var shown = new string[2];
@@ -127,17 +132,17 @@ namespace Quanotra.Tests.GestionPE
                 OnMainForm(form =>
                 {
                     var checker = (VersionChecker) typeof(MainForm).GetField("checker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                    var button = Find(form, "checkForUpdatesButton");
+                    var button = MainWindow.Find<Button>(form, "checkForUpdatesButton");
                     foreach (var version in new[] { checker.CurrentVersion, "99.0.0.0" })
                     {
                         latest = version;
                         // A check already running (the vendor's, at start) is let finish first.
-                        Assert.True(Until(() =>
+                        MainWindow.WaitUntil(() =>
                         {
                             checker.StartCheck(url + "?version=" + checker.CurrentVersion);
                             return checker.IsCheckSuccessful && checker.NewerVersion == version && button.Enabled;
-                        }));
-                        ((Button) button).PerformClick();
+                        });
+                        button.PerformClick();
                     }
                 },
                 When("UpdateForm", f => shown[0] = Answer(f)),
@@ -145,7 +150,7 @@ namespace Quanotra.Tests.GestionPE
             }
             finally
             {
-                server.Close();
+                port.Stop();
             }
 
             Assert.Equal("Le logiciel est à jour | Version installée : 1.0.0 | Il n'existe pas de version plus récente.", shown[0]);
@@ -157,14 +162,17 @@ namespace Quanotra.Tests.GestionPE
         {
             NewFolder();
             var log = Path.Combine(Path.GetTempPath(), "InternetAssistant.log");
+            var copy = Path.Combine(Path.GetTempPath(), "InternetAssistant.exe");
+            // The copy that the test's last run left proves nothing.
+            File.Delete(copy);
             Func<int> starts = () => File.Exists(log) ? File.ReadAllLines(log).Length : 0;
             int before = starts();
             var semaphore = typeof(CresusContext).Assembly.GetType("Quanotra.CresusToolkit.Internal.Win32Semaphore");
 
             OnMainForm(form =>
             {
-                var button = (Button) Find(form, "startInternetAssistantButton");
-                Assert.True(Until(() => button.Enabled));
+                var button = MainWindow.Find<Button>(form, "startInternetAssistantButton");
+                MainWindow.WaitUntil(() => button.Enabled);
 
                 // A running assistant holds the semaphore: it is not started again.
                 var handle = semaphore.GetMethod("CreateSemaphore").Invoke(null, new object[] { IntPtr.Zero, 0, 1, "QuanotraInternetAssistantSemaphore" });
@@ -172,12 +180,12 @@ namespace Quanotra.Tests.GestionPE
                 semaphore.GetMethod("CloseHandle").Invoke(null, new[] { handle });
 
                 button.PerformClick();
-                Assert.True(Until(() => starts() > before));
+                MainWindow.WaitUntil(() => starts() > before);
                 Thread.Sleep(1000);
             });
 
             Assert.Equal(before + 1, starts());
-            Assert.True(File.Exists(Path.Combine(Path.GetTempPath(), "InternetAssistant.exe")));
+            Assert.True(File.Exists(copy));
         }
 
         [Fact]
@@ -188,13 +196,17 @@ namespace Quanotra.Tests.GestionPE
 
             OnMainForm(form =>
             {
-                var maintenance = (Form) typeof(MainForm).GetField("godModeForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                maintenance.Owner = form;
-                maintenance.Show();
-                Find(maintenance, "godModeIdTextBox").Text = "ABC-00-99" + new string('7', 15);
-                seen = new object[] { maintenance.BackColor, CresusInstance.GodModeId };
-                maintenance.Close();
-                seen = seen.Concat(new object[] { maintenance.Visible, maintenance.IsDisposed }).ToArray();
+                // Disposed at the end: the program keeps it for its process's life, and a window left open stays
+                // in the process's Application.OpenForms, where the tests after would find it.
+                using (var maintenance = (Form) typeof(MainForm).GetField("godModeForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))
+                {
+                    maintenance.Owner = form;
+                    maintenance.Show();
+                    MainWindow.Find<TextBox>(maintenance, "godModeIdTextBox").Text = "ABC-00-99" + new string('7', 15);
+                    seen = new object[] { maintenance.BackColor, CresusInstance.GodModeId };
+                    maintenance.Close();
+                    seen = seen.Concat(new object[] { maintenance.Visible, maintenance.IsDisposed }).ToArray();
+                }
             });
 
             Assert.Equal(new object[] { Color.Salmon, null, false, false }, seen);
@@ -205,7 +217,8 @@ namespace Quanotra.Tests.GestionPE
         {
             // The safe's slot count is no number: opening the backup window makes the program crash.
             const string key = @"SOFTWARE\Quanotra\EpBackup\CryptoBackup";
-            NewFolder();
+            // A folder with its year's documents: the program starts no module to make them, whose threads would log.
+            MainWindow.NewFolder(1, DateTime.Now.Year);
             File.AppendAllLines(CresusEnvironment.GetLogFilePath(), Enumerable.Range(0, 1000).Select(i => "filler " + i));
             var outbox = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             var started = DateTime.Now.AddSeconds(-1);
@@ -248,8 +261,7 @@ namespace Quanotra.Tests.GestionPE
         static CresusGestionPEDocument NewFolder(params string[] files)
         {
             var pe = ToolkitData.NewFolder(files);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "quanotra-tests", "config"));
-            File.WriteAllText(CresusEnvironment.GetSettingsPath(), "DocumentName: " + pe.FolderName + "\n");
+            MainWindow.OpensFirst(pe.FolderName);
             return pe;
         }
 
@@ -261,73 +273,38 @@ namespace Quanotra.Tests.GestionPE
         {
             Exception error = null;
             int answered = 0;
-            var thread = new Thread(() =>
+            MainWindow.Run(form =>
             {
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                try
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
                 {
-                    WindowsFormsSynchronizationContext.AutoInstall = false;
-                    SynchronizationContext.SetSynchronizationContext(new ThisThread());
-                    using (var form = new MainForm())
+                    timer.Tick += (sender, e) =>
                     {
-                        timer.Tick += (sender, e) =>
+                        var open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => answered < answers.Length && f.Visible && f.GetType().Name == answers[answered].form);
+                        if (open != null)
                         {
-                            var open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => answered < answers.Length && f.Visible && f.GetType().Name == answers[answered].form);
-                            if (open != null)
+                            // Answered after the tick: the timer ticks again in the windows that the answer opens.
+                            var answer = answers[answered++].answer;
+                            open.BeginInvoke((Action) (() =>
                             {
-                                // Answered after the tick: the timer ticks again in the windows that the answer opens.
-                                var answer = answers[answered++].answer;
-                                open.BeginInvoke((Action) (() =>
+                                try
                                 {
-                                    try
-                                    {
-                                        answer(open);
-                                    }
-                                    catch (Exception failure)
-                                    {
-                                        error = error ?? failure;
-                                        open.Close();
-                                    }
-                                }));
-                            }
-                        };
-                        form.Show();
-                        timer.Start();
-                        job(form);
-                        form.Close();
-                    }
+                                    answer(open);
+                                }
+                                catch (Exception failure)
+                                {
+                                    error = error ?? failure;
+                                    open.Close();
+                                }
+                            }));
+                        }
+                    };
+                    timer.Start();
+                    job(form);
                 }
-                catch (Exception failure)
-                {
-                    error = error ?? failure;
-                }
-                finally
-                {
-                    timer.Dispose();
-                    CresusContext.DefineMainWindow(null);
-                    CresusContext.EnablePE = false;
-                    WindowsFormsSynchronizationContext.AutoInstall = true;
-                }
-            }) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
+            });
 
-            Assert.True(thread.Join(TimeSpan.FromMinutes(2)));
             Assert.Null(error);
             Assert.Equal(answers.Length, answered);
-        }
-
-        /// <summary>
-        /// Runs what is posted to it on the thread that made it, as the program's one window thread does
-        /// (Mono's own context posts to the first window thread of the process, ended with its test).
-        /// </summary>
-        sealed class ThisThread : SynchronizationContext
-        {
-            readonly Control control = new Control();
-
-            public ThisThread() => this.control.Handle.ToInt64();
-
-            public override void Post(SendOrPostCallback d, object state) => this.control.BeginInvoke(d, state);
         }
 
         static bool Kill(Process program)
@@ -338,30 +315,13 @@ namespace Quanotra.Tests.GestionPE
 
         static (string, Action<Form>) When(string form, Action<Form> answer) => (form, answer);
 
-        static Control Find(Control parent, string name) => parent.Controls.Find(name, true).Single();
-
-        static void Click(Control parent, string name) => ((Button) Find(parent, name)).PerformClick();
-
         /// <summary>Reads the update window's texts, then closes it.</summary>
         static string Answer(Form update)
         {
-            var text = string.Join(" | ", new[] { update.Text, Find(update, "labelText1").Text, Find(update, "labelText2").Text }.Concat(Find(update, "downloadButton").Visible ? new[] { "download" } : new string[0]));
-            Click(update, "closeButton");
+            Func<string, Control> find = name => MainWindow.Find<Control>(update, name);
+            var text = string.Join(" | ", new[] { update.Text, find("labelText1").Text, find("labelText2").Text }.Concat(find("downloadButton").Visible ? new[] { "download" } : new string[0]));
+            MainWindow.Click(update, "closeButton");
             return text;
-        }
-
-        /// <summary>Lets the window's messages run until done, for a minute at most.</summary>
-        static bool Until(Func<bool> done)
-        {
-            for (var until = DateTime.Now.AddMinutes(1); !done(); Thread.Sleep(20))
-            {
-                if (DateTime.Now > until)
-                {
-                    return false;
-                }
-                Application.DoEvents();
-            }
-            return true;
         }
     }
 }
