@@ -1,0 +1,10 @@
+namespace Quanotra.Configuration.Model
+{
+	public enum AuthType
+	{
+		None,
+		Libcreact,
+		OAuth,
+		OAuthV2,
+	}
+}

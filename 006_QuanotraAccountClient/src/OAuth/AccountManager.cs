@@ -1,0 +1,16 @@
+using Quanotra.Account.Common;
+using Quanotra.Account.Model;
+
+namespace Quanotra.Account.OAuth
+{
+	public class AccountManager : IAccountManager
+	{
+		/// <summary>
+		/// The mail that the OAuth sign-in left in its session.
+		/// </summary>
+		public string GetUserMail()
+		{
+			return AccountSession.EnsureMail (AccountSession.Read ("OAuth"));
+		}
+	}
+}
