@@ -1,8 +1,12 @@
-/* Stand-in for the kernel32.dll calls of the toolkit (007), YellowTool (018) and the printer
-   installer (017), for runs under Mono on Linux. Mapped by <dllmap> in each assembly's .config. */
+/* Stand-in for the kernel32.dll calls of the toolkit (007), YellowTool (018), the printer
+   installer (017) and the code-page provider that Quanotra.Bacchus registers, for runs under Mono
+   on Linux. Mapped by <dllmap> in each assembly's .config. */
 #include <errno.h>
 #include <fcntl.h>
+#include <langinfo.h>
+#include <locale.h>
 #include <semaphore.h>
+#include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -66,5 +70,43 @@ void *GetConsoleWindow(void)
 int IsWow64Process(void *process, int *wow64)
 {
 	*wow64 = 0;
+	return 1;
+}
+
+/* The code page of this machine's locale: what Windows calls the ANSI code page (CP_ACP, 0, or the
+   thread's, 3) is here the locale's character set. Asked for by the code-page provider of
+   System.Text.Encoding.CodePages (Quanotra.Bacchus) when an encoding of code page 0 is wanted. */
+typedef struct
+{
+	unsigned int MaxCharSize;
+	unsigned char DefaultChar[2];
+	unsigned char LeadByte[12];
+	uint16_t UnicodeDefaultChar;
+	unsigned int CodePage;
+	uint16_t CodePageName[260];
+} cpinfoexw;
+
+int GetCPInfoExW(unsigned int codePage, unsigned int flags, cpinfoexw *info)
+{
+	static const struct { const char *codeset; unsigned int codePage; } codePages[] =
+	{
+		{ "UTF-8", 65001 }, { "ISO-8859-1", 28591 }, { "ISO-8859-15", 28605 }, { "ANSI_X3.4-1968", 20127 },
+	};
+	if (codePage == 0 || codePage == 3)
+	{
+		const char *codeset;
+		setlocale(LC_CTYPE, "");
+		codeset = nl_langinfo(CODESET);
+		codePage = 65001;
+		for (size_t i = 0; i < sizeof(codePages) / sizeof(codePages[0]); i++)
+		{
+			if (strcmp(codeset, codePages[i].codeset) == 0) codePage = codePages[i].codePage;
+		}
+	}
+	memset(info, 0, sizeof(*info));
+	info->MaxCharSize = codePage == 65001 ? 4 : 1;
+	info->DefaultChar[0] = '?';
+	info->UnicodeDefaultChar = '?';
+	info->CodePage = codePage;
 	return 1;
 }
