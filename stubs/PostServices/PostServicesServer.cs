@@ -18,6 +18,7 @@ namespace Quanotra.SelleVex.PostServices
 		public PostServicesServer(string folder, int port)
 		{
 			this.port = port;
+			this.Host<WebStamp.SelleVexWebStamp.wsws_soap_api_v3Port> (new WebStampService (folder), "webstamp");
 		}
 
 		// Each service is one instance (InstanceContextMode.Single) on its own path.
