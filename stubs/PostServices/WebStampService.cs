@@ -17,7 +17,8 @@ using Quanotra.SelleVex.WebStamp.SelleVexWebStamp;
 
 namespace Quanotra.SelleVex.PostServices
 {
-	[ServiceBehavior (InstanceContextMode = InstanceContextMode.Single)]
+	// Not on the opening thread's synchronization context: a caller on that thread (a test, a form) would wait on itself.
+	[ServiceBehavior (InstanceContextMode = InstanceContextMode.Single, UseSynchronizationContext = false)]
 	internal sealed class WebStampService : wsws_soap_api_v3Port
 	{
 		public WebStampService(string folder)
