@@ -19,12 +19,15 @@ namespace Quanotra.SelleVex.PostServices
 		{
 			this.port = port;
 			this.Host<Quanotra.SelleVex.Tracking.Tracking.TrackAndTraceDFUWSPort> (new TrackingService (folder), "tracking");
+			this.Host<WebStamp.SelleVexWebStamp.wsws_soap_api_v3Port> (new WebStampService (folder), "webstamp");
 		}
 
-		// Each service is one instance (InstanceContextMode.Single) on its own path.
+		// Each service is one instance (InstanceContextMode.Single) on its own path. It answers on WCF's own
+		// threads: a synchronization context that a caller's thread holds (a test's window) would wait on that caller.
 		private void Host<TContract>(object service, string path)
 		{
 			var host = new ServiceHost (service);
+			host.Description.Behaviors.Find<ServiceBehaviorAttribute> ().UseSynchronizationContext = false;
 			host.AddServiceEndpoint (typeof (TContract), new BasicHttpBinding (), new Uri ($"http://127.0.0.1:{this.port}/{path}"));
 			host.Description.Behaviors.Add (new FaultWriter ());
 			host.Open ();
