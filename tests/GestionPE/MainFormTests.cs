@@ -1,6 +1,10 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
+using Quanotra.ShellPE;
 using Xunit;
 
 namespace Quanotra.Tests.GestionPE
@@ -37,6 +41,34 @@ namespace Quanotra.Tests.GestionPE
             Assert.Equal(string.Format("Crésus Gestion PE - {0} - {1}", name, year), title);
             Assert.Equal(new[] { name, "True", "Comptabilité", "Salaires", "Facturation", "Achats et ventes hidden disabled" }, shown);
             Assert.Equal(new[] { year - 1, year, year + 1, year }.Select(y => y.ToString()), years);
+        }
+
+        [Fact]
+        public void MainWindowStartedWithLangDeShowsItsButtonsInGerman()
+        {
+            int year = DateTime.Now.Year;
+            MainWindow.NewFolder(1, year - 1, year);
+            // CrashHost runs the program's own Main, which reads -lang=de from the command line; the window has no
+            // button named "none": CrashHost writes the texts of its buttons, then closes it.
+            var run = new ProcessStartInfo(Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "CrashHost.exe"), "none -lang=de")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                StandardOutputEncoding = Encoding.UTF8,
+            };
+
+            using (var program = Process.Start(run))
+            {
+                var shown = program.StandardOutput.ReadToEndAsync();
+                bool exited = program.WaitForExit(120000);
+                if (!exited)
+                {
+                    program.Kill();
+                }
+                Assert.True(exited, "Timed out");
+                Assert.Equal(0, program.ExitCode);
+                Assert.Equal("Buchhaltung|Löhne|Fakturierung|Mandanten...|Einstellungen...|Sicherungen...|Updates...|Fernwartung", shown.Result.Trim());
+            }
         }
     }
 }

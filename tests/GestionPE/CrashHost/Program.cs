@@ -1,10 +1,12 @@
-/* Test helper for GestionPE's crash report: the report ends the process, so the test runs
-   GestionPE's own Main (GestionPE.exe beside this program) in a process of its own. As a user
-   would, this clicks the main window's button named by its argument once it and the module
-   buttons are enabled, then answers the report's question (mail it?) Yes. Once the program has
-   ended the process, this ends it at once with the program's exit code: Mono then finalizes the
-   windows and timers left open, and their finalizers can throw, which would report a second crash
-   over the first. */
+/* Test helper for GestionPE's crash report and its language: the report ends the process, and the
+   program reads the language from its own command line (-lang=de after the button's name), so the
+   test runs GestionPE's own Main (GestionPE.exe beside this program) in a process of its own. As a
+   user would, this clicks the main window's button named by its argument once it and the module
+   buttons are enabled, then answers the report's question (mail it?) Yes; where the window has no
+   button of that name, it writes the texts of the window's buttons to standard output and closes
+   the window. Once the program has ended the process, this ends it at once with the program's exit
+   code: Mono then finalizes the windows and timers left open, and their finalizers can throw, which
+   would report a second crash over the first. */
 using System;
 using System.IO;
 using System.Linq;
@@ -46,6 +48,12 @@ namespace Quanotra.Tests.CrashHost
 						((Button) button).PerformClick ();
 					};
 					click.Start ();
+				}
+				else if (main != null && main.Controls.Find (args[0], true).Length == 0 && !clicked)
+				{
+					clicked = true;
+					Console.WriteLine (string.Join ("|", main.Controls.OfType<Button> ().Where (b => b.Visible).OrderBy (b => b.TabIndex).Select (b => b.Text)));
+					main.Close ();
 				}
 			};
 			var look = new System.Threading.Timer (_ =>
