@@ -59,7 +59,6 @@ namespace Quanotra.Tests.GestionPE
 
             using (var program = Process.Start(run))
             {
-                var shown = program.StandardOutput.ReadToEndAsync();
                 bool exited = program.WaitForExit(120000);
                 if (!exited)
                 {
@@ -67,7 +66,7 @@ namespace Quanotra.Tests.GestionPE
                 }
                 Assert.True(exited, "Timed out");
                 Assert.Equal(0, program.ExitCode);
-                Assert.Equal("Buchhaltung|Löhne|Fakturierung|Mandanten...|Einstellungen...|Sicherungen...|Updates...|Fernwartung", shown.Result.Trim());
+                Assert.Equal("Buchhaltung|Löhne|Fakturierung|Mandanten...|Einstellungen...|Sicherungen...|Updates...|Fernwartung", program.StandardOutput.ReadToEnd().Trim());
             }
         }
     }
