@@ -1,5 +1,6 @@
-/* Stand-in for the kernel32.dll calls of the toolkit (007), YellowTool (018) and the printer
-   installer (017), for runs under Mono on Linux. Mapped by <dllmap> in each assembly's .config. */
+/* Stand-in for the kernel32.dll calls of the toolkit (007), YellowTool (018), the printer
+   installer (017) and the code-page encodings that Bacchus (003) registers, for runs under Mono on
+   Linux. Mapped by <dllmap> in each assembly's .config. */
 #include <errno.h>
 #include <fcntl.h>
 #include <semaphore.h>
@@ -66,5 +67,27 @@ void *GetConsoleWindow(void)
 int IsWow64Process(void *process, int *wow64)
 {
 	*wow64 = 0;
+	return 1;
+}
+
+/* The code page's information (CPINFOEXW), for Bacchus's code-page encodings (System.Text.Encoding.CodePages):
+   the system's ANSI code page (CP_ACP, 0) is UTF-8 here, 65001. */
+typedef struct
+{
+	unsigned int maxCharSize;
+	unsigned char defaultChar[2];
+	unsigned char leadByte[12];
+	unsigned short unicodeDefaultChar;
+	unsigned int codePage;
+	unsigned short codePageName[260];
+} cpinfoexw;
+
+int GetCPInfoExW(unsigned int codePage, unsigned int flags, cpinfoexw *info)
+{
+	memset(info, 0, sizeof(cpinfoexw));
+	info->codePage = codePage == 0 ? 65001 : codePage;
+	info->maxCharSize = info->codePage == 65001 ? 4 : 1;
+	info->defaultChar[0] = '?';
+	info->unicodeDefaultChar = '?';
 	return 1;
 }
