@@ -18,6 +18,7 @@ namespace Quanotra.SelleVex.PostServices
 		public PostServicesServer(string folder, int port)
 		{
 			this.port = port;
+			this.Host<IBarcodePortType> (new BarCodeService (folder), "barcode");
 		}
 
 		// Each service is one instance (InstanceContextMode.Single) on its own path.
