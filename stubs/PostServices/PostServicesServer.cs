@@ -20,6 +20,7 @@ namespace Quanotra.SelleVex.PostServices
 			this.port = port;
 			this.Host<Quanotra.SelleVex.Tracking.Tracking.TrackAndTraceDFUWSPort> (new TrackingService (folder), "tracking");
 			this.Host<WebStamp.SelleVexWebStamp.wsws_soap_api_v3Port> (new WebStampService (folder), "webstamp");
+			this.Host<IBarcodePortType> (new BarCodeService (folder), "barcode");
 		}
 
 		// Each service is one instance (InstanceContextMode.Single) on its own path. It answers on WCF's own
