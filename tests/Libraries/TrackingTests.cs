@@ -1,9 +1,6 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using System.ServiceModel.Configuration;
 using Quanotra.SelleVex.PostServices;
 using Quanotra.SelleVex.Tracking;
 using Xunit;
@@ -12,17 +9,13 @@ namespace Quanotra.Tests.Libraries
 {
 	public class TrackingTests
 	{
-		// The example data of the postal services' stand-in, and the port of the test configuration's endpoint.
-		private static string Data([CallerFilePath] string source = null) => Path.GetFullPath (Path.Combine (Path.GetDirectoryName (source), "..", "..", "stubs", "PostServices", "data"));
+		// The example data of the postal services' stand-in (stubs/PostServices/data, copied beside the tests), served
+		// on the port of the endpoint TrackAndTraceDFUWSPort in App.config.
+		private static readonly string Data = Path.Combine (Path.GetDirectoryName (typeof (TrackingTests).Assembly.Location), "data");
 
-		private static PostServicesServer StartServer()
-		{
-			var client = (ClientSection) ConfigurationManager.GetSection ("system.serviceModel/client");
-			var endpoint = client.Endpoints.Cast<ChannelEndpointElement> ().Single (x => x.Name == "TrackAndTraceDFUWSPort");
-			return new PostServicesServer (Data (), endpoint.Address.Port);
-		}
+		private static PostServicesServer StartServer() => new PostServicesServer (Data, 18417);
 
-		private static byte[] DataFile(string kind, string id) => File.ReadAllBytes (Path.Combine (Data (), "tracking", kind, id));
+		private static byte[] DataFile(string kind, string id) => File.ReadAllBytes (Path.Combine (Data, "tracking", kind, id));
 
 		[Fact]
 		public void TrackingServiceFindsAShipmentAndHandsOutItsImageSignatureAndTransportDocument()

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Text;
 using Quanotra.SelleVex.PostServices;
@@ -10,8 +9,8 @@ using Xunit;
 
 namespace Quanotra.Tests.Libraries
 {
-	// Each test runs the postal services stand-in on a copy of its example data, on the port of the endpoint
-	// wsws_soap_api_v3PortTest in App.config.
+	// Each test runs the postal services stand-in on a copy of its example data (stubs/PostServices/data, copied
+	// beside the tests), on the port of the endpoint wsws_soap_api_v3PortTest in App.config.
 	public class WebStampTests : IDisposable
 	{
 		private readonly string folder = Path.Combine (Path.GetTempPath (), "webstamp-" + Guid.NewGuid ().ToString ("N"));
@@ -19,7 +18,7 @@ namespace Quanotra.Tests.Libraries
 
 		public WebStampTests()
 		{
-			var data = Data ();
+			var data = Path.Combine (Path.GetDirectoryName (typeof (WebStampTests).Assembly.Location), "data");
 			foreach (var file in Directory.GetFiles (data, "*", SearchOption.AllDirectories))
 			{
 				var copy = this.folder + file.Substring (data.Length);
@@ -34,8 +33,6 @@ namespace Quanotra.Tests.Libraries
 			this.server.Dispose ();
 			Directory.Delete (this.folder, true);
 		}
-
-		private static string Data([CallerFilePath] string source = null) => Path.GetFullPath (Path.Combine (Path.GetDirectoryName (source), "..", "..", "stubs", "PostServices", "data"));
 
 		private static WebStampService Service(string password = "secret")
 		{
