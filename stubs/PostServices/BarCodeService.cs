@@ -13,7 +13,6 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Text.RegularExpressions;
-using System.Xml.Serialization;
 using Quanotra.SelleVex.BarCodes.PostBarCodeService;
 
 namespace Quanotra.SelleVex.PostServices
@@ -198,14 +197,7 @@ namespace Quanotra.SelleVex.PostServices
 		private T Catalogue<T>(string name) where T : class
 		{
 			var path = Path.Combine (this.folder, name + ".xml");
-			if (!File.Exists (path))
-			{
-				return null;
-			}
-			using (var stream = File.OpenRead (path))
-			{
-				return (T) new XmlSerializer (typeof (T)).Deserialize (stream);
-			}
+			return File.Exists (path) ? PostServicesServer.Deserialize<T> (path) : null;
 		}
 
 		private static ErrorsTypeError Error(string code, string message) => new ErrorsTypeError { Code = code, Message = message };

@@ -5,11 +5,13 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using System.Threading;
+using System.Xml.Serialization;
 
 namespace Quanotra.SelleVex.PostServices
 {
@@ -33,6 +35,15 @@ namespace Quanotra.SelleVex.PostServices
 			host.Description.Behaviors.Add (new FaultWriter ());
 			host.Open ();
 			this.hosts.Add (host);
+		}
+
+		// A file of the data folder, as XmlSerializer wrote it.
+		internal static T Deserialize<T>(string path)
+		{
+			using (var stream = File.OpenRead (path))
+			{
+				return (T) new XmlSerializer (typeof (T)).Deserialize (stream);
+			}
 		}
 
 		public void Dispose()

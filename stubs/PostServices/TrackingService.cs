@@ -6,7 +6,6 @@
 using System;
 using System.IO;
 using System.ServiceModel;
-using System.Xml.Serialization;
 using Quanotra.SelleVex.Tracking.Tracking;
 
 namespace Quanotra.SelleVex.PostServices
@@ -23,11 +22,7 @@ namespace Quanotra.SelleVex.PostServices
 		public ShipmentsSearchResponse ShipmentsSearch(ShipmentsSearchRequest request)
 		{
 			var path = this.Find ("shipments", request.ShipmentNumbers?.ShipmentNumber + ".xml", "shipment number");
-			EnvelopeType envelope;
-			using (var stream = File.OpenRead (path))
-			{
-				envelope = (EnvelopeType) new XmlSerializer (typeof (EnvelopeType)).Deserialize (stream);
-			}
+			var envelope = PostServicesServer.Deserialize<EnvelopeType> (path);
 			var now = DateTime.Now;
 			envelope.FileInfos.FileDate = now.Date;
 			envelope.FileInfos.FileTime = now;

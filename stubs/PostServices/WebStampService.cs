@@ -17,7 +17,6 @@ using Quanotra.SelleVex.WebStamp.SelleVexWebStamp;
 
 namespace Quanotra.SelleVex.PostServices
 {
-	// Not on the opening thread's synchronization context: a caller on that thread (a test, a form) would wait on itself.
 	[ServiceBehavior (InstanceContextMode = InstanceContextMode.Single)]
 	internal sealed class WebStampService : wsws_soap_api_v3Port
 	{
@@ -252,7 +251,7 @@ namespace Quanotra.SelleVex.PostServices
 			}
 			var orders = Path.Combine (this.folder, "orders");
 			var files = Directory.Exists (orders) ? Directory.GetFiles (orders, "*.xml") : new string[0];
-			return files.Select (Deserialize<WebStampOrder>).Where (x => identification == null
+			return files.Select (PostServicesServer.Deserialize<WebStampOrder>).Where (x => identification == null
 				|| (x.request.identification.application == identification.application && x.request.identification.userid == identification.userid)).OrderBy (x => x.order.order_id);
 		}
 
@@ -261,7 +260,7 @@ namespace Quanotra.SelleVex.PostServices
 			this.Check (identification);
 			var file = Path.Combine (this.folder, $"{list}.{identification.language}.xml");
 			file = File.Exists (file) ? file : Path.Combine (this.folder, list + ".xml");
-			return File.Exists (file) ? Deserialize<T[]> (file) : throw Fault ("UnknownList", $"No list {list}.");
+			return File.Exists (file) ? PostServicesServer.Deserialize<T[]> (file) : throw Fault ("UnknownList", $"No list {list}.");
 		}
 
 		// A known application and user, with the SHA-1 of the user's password.
@@ -280,14 +279,6 @@ namespace Quanotra.SelleVex.PostServices
 			using (var sha1 = SHA1.Create ())
 			{
 				return string.Concat (sha1.ComputeHash (Encoding.UTF8.GetBytes (text)).Select (x => x.ToString ("x2")));
-			}
-		}
-
-		private static T Deserialize<T>(string file)
-		{
-			using (var stream = File.OpenRead (file))
-			{
-				return (T) new XmlSerializer (typeof (T)).Deserialize (stream);
 			}
 		}
 
