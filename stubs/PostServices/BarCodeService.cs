@@ -145,11 +145,11 @@ namespace Quanotra.SelleVex.PostServices
 				return new List<ErrorsTypeError> { Error ("E1001", basics.Count == 0 ? "The codes name no basic service." : "The codes name more than one basic service.") };
 			}
 			var (group, basic) = basics[0];
-			var additional = this.Catalogue<ReadAdditionalServicesResponse> ($"AdditionalServices.{group}.{language}")?.Items.OfType<ReadAdditionalServicesResponseAdditionalService> ().Select (x => x.PRZL).ToList () ?? new List<string> ();
-			var instructions = this.Catalogue<ReadDeliveryInstructionsResponse> ($"DeliveryInstructions.{group}.{language}")?.Items.OfType<ReadDeliveryInstructionsResponseDeliveryInstructions> ().Select (x => x.PRZL).ToList () ?? new List<string> ();
+			var additional = this.Catalogue<ReadAdditionalServicesResponse> ($"AdditionalServices.{group}.{language}")?.Items?.OfType<ReadAdditionalServicesResponseAdditionalService> ().Select (x => x.PRZL).ToList () ?? new List<string> ();
+			var instructions = this.Catalogue<ReadDeliveryInstructionsResponse> ($"DeliveryInstructions.{group}.{language}")?.Items?.OfType<ReadDeliveryInstructionsResponseDeliveryInstructions> ().Select (x => x.PRZL).ToList () ?? new List<string> ();
 			var errors = codes.Except (basic.PRZL).Where (code => !additional.Contains (code) && !instructions.Contains (code))
 				.Select (code => Error ("E1002", $"{code} does not go with {basic.Description}.")).ToList ();
-			var labelLayout = this.Catalogue<ReadLabelLayoutsResponse> ($"LabelLayouts.{group}")?.Items.OfType<ReadLabelLayoutsResponseLabelLayout> ().FirstOrDefault (x => x.LabelLayout == layout);
+			var labelLayout = this.Catalogue<ReadLabelLayoutsResponse> ($"LabelLayouts.{group}")?.Items?.OfType<ReadLabelLayoutsResponseLabelLayout> ().FirstOrDefault (x => x.LabelLayout == layout);
 			if (labelLayout == null)
 			{
 				errors.Add (Error ("E1003", $"The layout {layout} is not offered for {basic.Description}."));
@@ -158,7 +158,7 @@ namespace Quanotra.SelleVex.PostServices
 			{
 				errors.Add (Error ("E1004", $"The layout {layout} takes at most {labelLayout.MaxServices} additional services."));
 			}
-			else if (codes.Count (instructions.Contains) > labelLayout.MaxDeliveryInstructions)
+			if (labelLayout != null && codes.Count (instructions.Contains) > labelLayout.MaxDeliveryInstructions)
 			{
 				errors.Add (Error ("E1005", $"The layout {layout} takes at most {labelLayout.MaxDeliveryInstructions} delivery instructions."));
 			}
@@ -168,10 +168,10 @@ namespace Quanotra.SelleVex.PostServices
 		// The basic services (with their group) whose codes are all among the given ones.
 		private List<(int, ReadBasicServicesResponseBasicService)> BasicServices(Language language, string[] codes)
 		{
-			var groups = this.Catalogue<ReadServiceGroupsResponse> ($"ServiceGroups.{language}")?.Items.OfType<ReadServiceGroupsResponseServiceGroup> () ?? new ReadServiceGroupsResponseServiceGroup[0];
+			var groups = this.Catalogue<ReadServiceGroupsResponse> ($"ServiceGroups.{language}")?.Items?.OfType<ReadServiceGroupsResponseServiceGroup> () ?? new ReadServiceGroupsResponseServiceGroup[0];
 			return (from g in groups
 					let services = this.Catalogue<ReadBasicServicesResponse> ($"BasicServices.{g.ServiceGroupID}.{language}")
-					where services != null
+					where services?.Items != null
 					from s in services.Items.OfType<ReadBasicServicesResponseBasicService> ()
 					where s.PRZL.All (codes.Contains)
 					select (g.ServiceGroupID, s)).ToList ();

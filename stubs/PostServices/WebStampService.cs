@@ -126,7 +126,7 @@ namespace Quanotra.SelleVex.PostServices
 			}
 			var lines = new[] { "Receipt" }.Concat (orders.SelectMany (x => x.text)).ToArray ();
 			var receipt = Png (600, 20 * lines.Length + 10, lines);
-			return new get_info_receiptResponse { get_info_receiptResult = new wsws_information { order_id = args.order_id, receipt = receipt, journals = new wsws_journal[0], messages = new wsws_message[0] } };
+			return new get_info_receiptResponse { get_info_receiptResult = new wsws_information { order_id = orders.Count == 1 ? orders[0].order.order_id : args.order_id, receipt = receipt, journals = new wsws_journal[0], messages = new wsws_message[0] } };
 		}
 
 		public get_info_delivery_receiptResponse get_info_delivery_receipt(get_info_delivery_receiptRequest request)
