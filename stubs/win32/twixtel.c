@@ -2,20 +2,25 @@
    working search engine, mapped by Quanotra.TwixClip.dll.config. TwixInitializeEngine(folder) loads the
    directory <folder>/entries.txt: one entry a line, as tab-separated "Field=value" pairs (the fields below);
    the lines starting with '>' after an entry are its follow entries. A search is the AND of the criteria
-   set: case-insensitive parts of the name (with the text after it, unless the search is only in the name),
-   first name, maiden name, Internet address, profession, street and number, zip and city; the phone digits
-   as a prefix of the area code and number when the criterion ends in '*' ("044 234*"), else all of them.
+   set (-4 when none is): parts, whatever the case of their letters, of the name (with the text after it, unless
+   the search is only in the name), first name, maiden name, Internet address, profession, street and number, zip
+   and city; the phone digits as a prefix of the area code and number when the criterion ends in '*'
+   ("044 234*"), else all of them.
    It gives the count of hits, or -16 past 999 hits (the hits stay fetchable). Main fields are numbered from
    0 (Name), follow fields from 128 (NewEntry). The engine shows no messages, and searches in one language.
    Strings arrive as UTF-8, BOOL is an int. */
 #define _GNU_SOURCE
 #include <ctype.h>
+#include <locale.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <wchar.h>
+#include <wctype.h>
 
 #define NO_TWIXTEL_CD -1
 #define SEARCH_ENGINE_NOT_INITIALIZED -2
+#define INVALID_SEARCH -4
 #define HIT_NUMBER_OUT_OF_RANGE -6
 #define MORE_THAN_999_HITS -16
 #define FOLLOW_FIELDS 128
@@ -68,6 +73,20 @@ static void digits(const char *text, char *result)
 	*result = 0;
 }
 
+/* Whether the UTF-8 text holds the UTF-8 part, the case of all their letters folded. */
+static int contains(const char *text, const char *part)
+{
+	static locale_t utf8;
+	wchar_t wideText[1024], widePart[256];
+	if (utf8 == 0) utf8 = newlocale(LC_CTYPE_MASK, "C.UTF-8", 0);
+	locale_t previous = uselocale(utf8);
+	if (mbstowcs(wideText, text, 1024) == (size_t) -1 || mbstowcs(widePart, part, 256) == (size_t) -1) wideText[0] = widePart[0] = 0;
+	uselocale(previous);
+	for (wchar_t *p = wideText; *p; p++) *p = towlower_l(*p, utf8);
+	for (wchar_t *p = widePart; *p; p++) *p = towlower_l(*p, utf8);
+	return wcsstr(wideText, widePart) != NULL;
+}
+
 static int matches(const char *line)
 {
 	char text[1024], second[512], number[1024], wanted[256];
@@ -87,7 +106,7 @@ static int matches(const char *line)
 			if (strchr(criteria[c], '*') ? strncmp(number, wanted, strlen(wanted)) != 0 : strcmp(number, wanted) != 0)
 				return 0;
 		}
-		else if (strcasestr(text, criteria[c]) == NULL) return 0;
+		else if (!contains(text, criteria[c])) return 0;
 	}
 	return 1;
 }
@@ -96,9 +115,11 @@ int TwixInitializeEngine(const char *path)
 {
 	char name[4096], line[4096];
 	snprintf(name, sizeof(name), "%s/entries.txt", path);
+	while (lineCount > 0) free(lines[--lineCount]);
+	hitCount = 0;
+	current = -1;
 	FILE *file = fopen(name, "r");
 	if (file == NULL) return NO_TWIXTEL_CD;
-	while (lineCount > 0) free(lines[--lineCount]);
 	while (fgets(line, sizeof(line), file))
 	{
 		line[strcspn(line, "\r\n")] = 0;
@@ -107,8 +128,6 @@ int TwixInitializeEngine(const char *path)
 	}
 	fclose(file);
 	hits = realloc(hits, (lineCount + 1) * sizeof(int));
-	hitCount = 0;
-	current = -1;
 	initialized = 1;
 	return 0;
 }
@@ -137,6 +156,9 @@ void TwixSetSearchPhone(const char *value) { set_criterion(PHONE, value); }
 int TwixSearch(void)
 {
 	if (!initialized) return SEARCH_ENGINE_NOT_INITIALIZED;
+	int set = 0;
+	for (int c = 0; c < CRITERIA; c++) set |= criteria[c][0] != 0;
+	if (!set) return INVALID_SEARCH;
 	hitCount = 0;
 	for (int i = 0; i < lineCount; i++)
 	{
