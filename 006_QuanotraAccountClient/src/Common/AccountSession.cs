@@ -12,7 +12,7 @@ namespace Quanotra.Account.Common
 		/// </summary>
 		public static string Read(string name)
 		{
-			return File.ReadAllText (Path.Combine (SyncConfiguration.Current.Sessions, name + ".session")).Trim ();
+			return File.ReadAllText(Path.Combine(SyncConfiguration.Current.Sessions, name + ".session")).Trim();
 		}
 
 		/// <summary>
@@ -20,7 +20,7 @@ namespace Quanotra.Account.Common
 		/// </summary>
 		public static string EnsureMail(string mail)
 		{
-			SafetyNet.EnsureValidMailAddress (mail, nameof (mail));
+			SafetyNet.EnsureValidMailAddress(mail, nameof(mail));
 			return mail;
 		}
 	}

@@ -18,11 +18,11 @@ namespace Quanotra.Account.Common
 		{
 			WebKey webKey;
 			string error;
-			if (!WebKeyFactory.TryParse (File.ReadAllText (Path.Combine (SyncConfiguration.Current.LoginServer, "jwk.json")), out webKey, out error))
+			if (!WebKeyFactory.TryParse(File.ReadAllText(Path.Combine(SyncConfiguration.Current.LoginServer, "jwk.json")), out webKey, out error))
 			{
-				throw new FormatException (error);
+				throw new FormatException(error);
 			}
-			this.key = webKey.ToRSA ();
+			this.key = webKey.ToRSA();
 		}
 
 		/// <summary>
@@ -30,8 +30,8 @@ namespace Quanotra.Account.Common
 		/// </summary>
 		public WebToken Validate(string jwt)
 		{
-			var token = WebTokenFactory.Parse (this.key, jwt);
-			token.Validate (new UnixClock ());
+			var token = WebTokenFactory.Parse(this.key, jwt);
+			token.Validate(new UnixClock());
 			return token;
 		}
 	}

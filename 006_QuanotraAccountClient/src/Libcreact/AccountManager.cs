@@ -10,7 +10,7 @@ namespace Quanotra.Account.Libcreact
 		/// </summary>
 		public string GetUserMail()
 		{
-			return AccountSession.EnsureMail (AccountSession.Read ("Libcreact"));
+			return AccountSession.EnsureMail(AccountSession.Read("Libcreact"));
 		}
 	}
 }

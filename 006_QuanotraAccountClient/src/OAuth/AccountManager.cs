@@ -10,7 +10,7 @@ namespace Quanotra.Account.OAuth
 		/// </summary>
 		public string GetUserMail()
 		{
-			return AccountSession.EnsureMail (AccountSession.Read ("OAuth"));
+			return AccountSession.EnsureMail(AccountSession.Read("OAuth"));
 		}
 	}
 }

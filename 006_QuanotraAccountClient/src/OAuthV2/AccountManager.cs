@@ -12,7 +12,7 @@ namespace Quanotra.Account.OAuthV2
 		/// </summary>
 		public string GetUserMail()
 		{
-			return AccountSession.EnsureMail (new TokenValidator ().Validate (AccountSession.Read ("OAuthV2")).Claims.GetClaim ("mail"));
+			return AccountSession.EnsureMail(new TokenValidator().Validate(AccountSession.Read("OAuthV2")).Claims.GetClaim("mail"));
 		}
 	}
 }

@@ -4,7 +4,7 @@ namespace Quanotra.Sync.Common
 {
 	public class SyncConfiguration
 	{
-		public static SyncConfiguration Current { get; } = new SyncConfiguration ();
+		public static SyncConfiguration Current { get; } = new SyncConfiguration();
 
 		public AuthType Auth { get; set; }
 

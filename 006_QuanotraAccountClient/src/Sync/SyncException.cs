@@ -8,7 +8,7 @@ namespace Quanotra.Sync.Client.Exception
 	// The namespace Quanotra.Sync.Client.Exception hides System.Exception here.
 	public class SyncException : System.Exception
 	{
-		public SyncException(string message, ErrorCode errorCode) : base (message)
+		public SyncException(string message, ErrorCode errorCode) : base(message)
 		{
 			this.ErrorCode = errorCode;
 		}
