@@ -80,8 +80,9 @@ static int contains(const char *text, const char *part)
 	wchar_t wideText[1024], widePart[256];
 	if (utf8 == 0) utf8 = newlocale(LC_CTYPE_MASK, "C.UTF-8", 0);
 	locale_t previous = uselocale(utf8);
-	if (mbstowcs(wideText, text, 1024) == (size_t) -1 || mbstowcs(widePart, part, 256) == (size_t) -1) wideText[0] = widePart[0] = 0;
+	size_t textLength = mbstowcs(wideText, text, 1024), partLength = mbstowcs(widePart, part, 256);
 	uselocale(previous);
+	if (textLength == (size_t) -1 || partLength == (size_t) -1) return 0;
 	for (wchar_t *p = wideText; *p; p++) *p = towlower_l(*p, utf8);
 	for (wchar_t *p = widePart; *p; p++) *p = towlower_l(*p, utf8);
 	return wcsstr(wideText, widePart) != NULL;
