@@ -37,18 +37,20 @@ namespace Quanotra.Net.Utilities
 
         public bool TryRemove(Island island)
         {
-            // The entry is removed before comparing, so a mismatch throws after the stored island
-            // is already gone.
-            if (ImmutableInterlocked.TryRemove(ref this.islands, island.Id, out var value))
+            // The entry is compared before removing, so a mismatch throws and leaves the stored island in place.
+            return ImmutableInterlocked.Update(ref this.islands, current =>
             {
+                if (!current.TryGetValue(island.Id, out var value))
+                {
+                    return current;
+                }
                 // Reference comparison, because Island does not overload ==.
                 if (value == island)
                 {
-                    return true;
+                    return current.Remove(island.Id);
                 }
                 throw new ArgumentException("Island mismatch.", nameof(island));
-            }
-            return false;
+            });
         }
 
         public Island Find(string id)

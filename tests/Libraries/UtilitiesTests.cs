@@ -170,6 +170,7 @@ namespace Quanotra.Tests.Libraries
 			var island = new Island (Guid.NewGuid (), "A", "me", IslandPersistence.New (Expiration.None));
 			var islands = new IslandCollection (new[] { island });
 			Assert.Throws<ArgumentException> (() => islands.TryRemove (new Island (island.Id, "B", "me", island.Persistence)));
+			Assert.Same (island, islands.Find (island.Id));
 		}
 
 		[Fact]
