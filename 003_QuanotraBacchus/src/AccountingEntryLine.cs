@@ -78,6 +78,7 @@ namespace Quanotra.Bacchus
                 && this.Vat == other.Vat
                 && this.CostAccountingInfo == other.CostAccountingInfo
                 && this.AccountingGroup == other.AccountingGroup
+                && this.AccountingReference == other.AccountingReference
                 && this.SourceCorrelationId == other.SourceCorrelationId;
         }
 

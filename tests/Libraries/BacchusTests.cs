@@ -45,6 +45,9 @@ namespace Quanotra.Tests.Libraries
 			var march = AccountingDateRange.Parse ("01.03.2024-31.03.2024");
 			Assert.Equal ("01.03.2024 31.03.2024", march.ToString ());
 			Assert.Equal (march, AccountingDateRange.Parse (march.ToString ()));
+
+			Func<string, AccountingEntryLine> line = reference => new AccountingEntryLine (new AccountId ("1000"), AccountingEntryLineOperation.Debit, "Rent", new EntryAmount (1), accountingReference: reference);
+			Assert.NotEqual (line ("R1"), line ("R2"));
 		}
 
 		[Fact]
