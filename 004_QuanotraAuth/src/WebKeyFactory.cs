@@ -12,14 +12,29 @@ namespace Quanotra.Auth
     {
         public static bool TryParse(string jwk, out WebKey webKey, out string error)
         {
-            var jwkObj = JObject.Parse(jwk);
+            string keyType;
+            Guid keyId;
+            string use;
+            byte[] modulus;
+            byte[] exponent;
+            string algorithm;
+            try
+            {
+                var jwkObj = JObject.Parse(jwk);
 
-            string keyType = (string)jwkObj["kty"];
-            var keyId = Base64UrlConverter.DecodeGuid((string)jwkObj["kid"]);
-            string use = (string)jwkObj["use"];
-            byte[] modulus = Base64UrlConverter.DecodeBytes((string)jwkObj["n"]);
-            byte[] exponent = Base64UrlConverter.DecodeBytes((string)jwkObj["e"]);
-            string algorithm = (string)jwkObj["alg"];
+                keyType = (string)jwkObj["kty"];
+                keyId = Base64UrlConverter.DecodeGuid((string)jwkObj["kid"]);
+                use = (string)jwkObj["use"];
+                modulus = Base64UrlConverter.DecodeBytes((string)jwkObj["n"]);
+                exponent = Base64UrlConverter.DecodeBytes((string)jwkObj["e"]);
+                algorithm = (string)jwkObj["alg"];
+            }
+            catch (Exception ex)
+            {
+                error = "Invalid JWK: " + ex.Message;
+                webKey = null;
+                return false;
+            }
 
             if (keyType != "RSA" || use != "sig" || algorithm != "RS512")
             {

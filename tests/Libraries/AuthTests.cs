@@ -108,6 +108,8 @@ namespace Quanotra.Tests.Libraries
 
 			Assert.False (WebKeyFactory.TryParse (jwk.Replace ("RS512", "RS256"), out parsed, out error));
 			Assert.Equal ("Unsupported JWK format.", error);
+			Assert.False (WebKeyFactory.TryParse (jwk.Substring (1), out parsed, out error));
+			Assert.StartsWith ("Invalid JWK: ", error);
 		}
 
 		[Fact]
