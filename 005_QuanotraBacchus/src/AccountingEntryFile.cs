@@ -107,25 +107,21 @@ namespace Quanotra.Bacchus
 
         /// <summary>
         /// Milliseconds since the DateTime epoch, masked to 28 bits, plus 0x20000000, so ids fall
-        /// in 0x20000000..0x2FFFFFFF. The compare-exchange loop bumps the value until it differs
-        /// from the last id handed out, so two calls in the same millisecond get distinct ids.
+        /// in 0x20000000..0x2FFFFFFF. The compare-exchange loop keeps the millisecond count above
+        /// the last one handed out, so calls in the same millisecond get distinct ids.
         /// </summary>
         private static long NewUniqueFileId()
         {
-            var lower = (DateTime.Now.Ticks / 10000) & 0xfffffff;
-            var value = lower + 0x20000000;
+            var current = DateTime.Now.Ticks / 10000;
 
             while (true)
             {
                 var previous = AccountingEntryFile.lastUniqueId;
-                if (previous != value)
+                var value = Math.Max(current, previous + 1);
+                if (Interlocked.CompareExchange(ref AccountingEntryFile.lastUniqueId, value, previous) == previous)
                 {
-                    if (Interlocked.CompareExchange(ref AccountingEntryFile.lastUniqueId, value, previous) == previous)
-                    {
-                        return value;
-                    }
+                    return (value & 0xfffffff) + 0x20000000;
                 }
-                value++;
             }
         }
         

@@ -130,6 +130,8 @@ namespace Quanotra.Tests.Libraries
 			Assert.Equal (3, dir.GetNextExchangeId ());
 			Assert.Equal (Path.Combine (folder, "data", "Acme 2024.crbdata"), dir.GetDataFilePath (y2024));
 			Assert.Throws<InvalidOperationException> (() => dir.EnsureRange (AccountingDateRange.Parse ("01.07.2024-30.06.2025")));
+			// Files made in a row, each without a stored id, get distinct ids.
+			Assert.Equal (10, Enumerable.Range (1, 10).Select (i => new AccountingEntryFile ("f", NewStore (), y2024, i).UniqueFileId).Distinct ().Count ());
 
 			var file = dir.FindFile (y2024);
 			file.Store.Add (Entry ("a", "01.02.2024", "12.5"));
