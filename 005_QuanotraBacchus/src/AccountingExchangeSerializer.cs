@@ -119,9 +119,9 @@ namespace Quanotra.Bacchus
 			buffer.Append('\t');
 			buffer.Append(entry.Credit ?? "...");
 			buffer.Append('\t');
-			buffer.Append(entry.DocumentNumber);
+			buffer.Append(ReplaceSeparators(entry.DocumentNumber));
 			buffer.Append('\t');
-			buffer.Append(entry.BookingText);
+			buffer.Append(ReplaceSeparators(entry.BookingText));
 			buffer.Append('\t');
             buffer.Serialize(entry.Amount);
 			buffer.Append('\t');
@@ -253,6 +253,19 @@ namespace Quanotra.Bacchus
             }
 
             return path + Path.DirectorySeparatorChar;
+		}
+
+		/// <summary>
+		/// Replaces tabs and line breaks with spaces so a free-text value stays within its field.
+		/// </summary>
+		private static string ReplaceSeparators(string value)
+		{
+			if (value == null)
+			{
+				return null;
+			}
+
+			return value.Replace('\t', ' ').Replace('\r', ' ').Replace('\n', ' ');
 		}
 	}
 }

@@ -196,6 +196,11 @@ namespace Quanotra.Tests.Libraries
 				"06.03.2024\t...\t6000\tD2\tSplit\t10.00\t0\t0\t2\t0\t0\t0\t\t2\t\t\t\t\t\t\t",
 				"06.03.2024\t...\t6100\tD2\tSplit\t20.00\t0\t0\t3\t0\t0\t0\t\t2\t\t\t\t\t\t\t",
 			}, records);
+
+			// A tab or line break in a free text stays within its field.
+			var record = new StringBuilder ();
+			record.Serialize (new AccountingExchangeEntry (EntryDate.Parse ("05.03.2024"), new AccountId ("1000"), new AccountId ("6000"), "D\t1", "Rent\r\nMarch", 1, null, 0, 0, 1, "", "", "", ""));
+			Assert.StartsWith ("05.03.2024\t1000\t6000\tD 1\tRent  March\t1.00\t", record.ToString ());
 		}
 
 		[Fact]
