@@ -301,15 +301,18 @@ namespace Quanotra.CresusToolkit
                 break;
             }
 
+            bool notDisposing;
+
             lock (this.exclusion)
             {
                 this.managementThread = null;
+                notDisposing = !this.abortEvent.WaitOne(0, false);
             }
 
             if (processExitedWhileAlive)
             {
                 // If disposal starts while the process exits, the exit notification is suppressed.
-                if (!this.abortEvent.WaitOne(0, false))  // if not disposing
+                if (notDisposing)  // if not disposing
                 {
                     this.NotifyProcessExited();
                 }
