@@ -421,15 +421,15 @@ namespace Quanotra.ShellPE
 						height = (float) (decimal) this.numericUpDownHeight.Minimum;
 					}
 
-					this.numericUpDownHeight.Value = (decimal) height;
-
-					image.Dispose();
-					image = null;
-
 					// These are the reference ratio for later height edits and the height
 					// IsUnscaled compares against.
 					this.imageWidth = width;
 					this.imageHeight = height;
+
+					this.numericUpDownHeight.Value = (decimal) height;
+
+					image.Dispose();
+					image = null;
 				}
 
 				this.UpdateButtons();
@@ -452,7 +452,7 @@ namespace Quanotra.ShellPE
 			float posxValue = (float) (decimal) this.numericUpDownPosX.Value;
 			float posxMax   = (float) (decimal) this.numericUpDownPosX.Maximum;
 			float pageWidth = 210-2*PageMmMargin;  // largeur d'une feuille A4
-			posxMax = PageMmMargin + (pageWidth - width);
+			posxMax = System.Math.Max(PageMmMargin + (pageWidth - width), (float) (decimal) this.numericUpDownPosX.Minimum);
 			posxValue = System.Math.Min(posxValue, posxMax);
 
 			try
