@@ -783,7 +783,7 @@ namespace Quanotra.ShellPE
         private void labelFolderName_Click(object sender, EventArgs e)
         {
             // While a module runs, the label only shows a warning. Otherwise it opens the folder
-            // selection when no document is loaded, or the settings when one is.
+            // selection when no document with settings is loaded, or the settings when one is.
             if (this.hasRunningInstances)
             {
                 this.TimerStart(this.labelWarning, MainFormResources.ErrorAccesReglageModuleOuvert);
@@ -792,7 +792,7 @@ namespace Quanotra.ShellPE
             {
                 this.TimerStop();
 
-                if (this.document == null)
+                if (this.document == null || !this.document.ContainsSettings)
                 {
                     this.DocButtonClicked();
                 }
