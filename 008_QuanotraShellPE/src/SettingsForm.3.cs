@@ -764,6 +764,7 @@ namespace Quanotra.ShellPE
 				int dstHeight= height;
 				gr.DrawImage(srcImage, posx, posy, dstWidth, dstHeight);
 			}
+			srcImage.Dispose();
 
 			try
 			{
