@@ -692,10 +692,9 @@ namespace Quanotra.ShellPE.Widgets
         protected override void PaintPreview(PaintEventArgs e)
         {
             Rectangle rect = this.DrawingRectangle;
-            Size size = PageA4.StandardSize;
             // Converts the margin in millimetres to logical units with integer division, against a
-            // 210 mm wide page. A 20 mm margin gives 20*278/210 = 26.
-            int dx = LogoForm.PageMmMargin*size.Width/210;
+            // 210 mm wide page. A 20 mm margin gives 20*178/210 = 16.
+            int dx = LogoForm.PageMmMargin*rect.Width/210;
 
             e.Graphics.FillRectangle(this.whiteBrush, this.RectangleZoom(0, 0, rect.Width, rect.Height));
 
