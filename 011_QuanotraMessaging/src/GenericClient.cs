@@ -111,9 +111,15 @@ namespace Quanotra.Messaging
             System.Diagnostics.Debug.Assert (channel != null);
             System.Diagnostics.Debug.Assert (channel.State != CommunicationState.Closed);
 
-            // Close on a faulted channel throws, and that exception can replace one already thrown
-            // by the action.
-            channel.Close();
+            // Close on a faulted channel throws, so a faulted channel is aborted instead.
+            if (channel.State == CommunicationState.Faulted)
+            {
+                channel.Abort();
+            }
+            else
+            {
+                channel.Close();
+            }
 
             System.Diagnostics.Debug.Assert (channel.State == CommunicationState.Closed);
         }
