@@ -155,24 +155,32 @@ namespace Quanotra.Messaging
                 this.executingTimerTick = true;
             }
 
-            foreach (var subscription in subscriptions)
+            try
             {
-                var headers = this.GetMessageHeaders (subscription);
-
-                foreach (var header in headers)
+                foreach (var subscription in subscriptions)
                 {
-                    if (this.MessageCallback != null)
+                    var headers = this.GetMessageHeaders (subscription);
+
+                    foreach (var header in headers)
                     {
-                        // The callback runs on the timer thread. If it or the fetch throws, the
-                        // flag is never reset and every later tick returns straight away.
-                        this.MessageCallback (header);
+                        if (this.MessageCallback != null)
+                        {
+                            // The callback runs on the timer thread. If it or the fetch throws, the
+                            // rest of this poll is dropped and the next tick tries again.
+                            this.MessageCallback (header);
+                        }
                     }
                 }
             }
-
-            lock (this.subscriptions)
+            catch
             {
-                this.executingTimerTick = false;
+            }
+            finally
+            {
+                lock (this.subscriptions)
+                {
+                    this.executingTimerTick = false;
+                }
             }
         }
 

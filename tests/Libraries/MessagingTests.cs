@@ -57,6 +57,30 @@ namespace Quanotra.Tests.Libraries
 					Assert.False (headers[1].ContainsData);
 					Assert.Null (bus.GetMessageData (headers[1]));
 					Assert.Empty (bus.GetMessageHeaders (subscription));
+
+					// A callback that throws on the timer thread leaves the polls running: the next one delivers the
+					// message again.
+					var seen = new System.Collections.Concurrent.BlockingCollection<string> ();
+					int calls = 0;
+					bus.MessageCallback = x =>
+					{
+						seen.Add (x.Value);
+						if (++calls == 1)
+						{
+							throw new InvalidOperationException ();
+						}
+					};
+					var alerts = new MessageSubscription ();
+					alerts.Add (new MessageFilter { ChannelPattern = "alerts" });
+					bus.Register (alerts);
+					var alert = bus.CreateMessage ();
+					alert.Header.Channel = "alerts";
+					alert.Header.Value = "alert";
+					bus.Send (alert);
+					bus.PollPeriod = 200;
+					Assert.True (seen.TryTake (out var first, 10000));
+					Assert.True (seen.TryTake (out var again, 10000));
+					Assert.Equal (("alert", "alert"), (first, again));
 				}
 			}
 			finally
