@@ -45,9 +45,9 @@ namespace Quanotra.Messaging
         /// <returns>The deserialized value.</returns>
         public static T Deserialize<T>(byte[] data)
         {
-            // Default quotas cap string, array and depth sizes, so a header with very long values
-            // fails to read here even though Serialize wrote it.
-            var quotas = new XmlDictionaryReaderQuotas ();
+            // Maximum quotas let any header written by Serialize be read back, however long its
+            // string or array values are.
+            var quotas = XmlDictionaryReaderQuotas.Max;
 
             using (var memoryStream = new MemoryStream (data))
             {

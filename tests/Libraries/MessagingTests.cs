@@ -101,6 +101,7 @@ namespace Quanotra.Tests.Libraries
 				a.DataStream = new MemoryStream (new byte[] { 1, 2 });
 				var b = NewMessage ("notes", repository.GetNextSerialId ());
 				b.Header.References = new[] { a.Header.Identity };
+				b.Header.Value = new string ('x', 10 * 1024);
 				var old = NewMessage ("orders", repository.GetNextSerialId ());
 				old.Header.Expiration = DateTime.UtcNow.AddMinutes (-1);
 				foreach (var m in new[] { b, a, old })
