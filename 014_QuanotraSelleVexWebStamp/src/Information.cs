@@ -24,8 +24,8 @@ namespace Quanotra.SelleVex.WebStamp
             {
                 OrderId = info.order_id,
                 Receipt = info.receipt,
-                Journals = Journal.FromServiceJournals(info.journals),
-                messages = Message.FromServiceMessages(info.messages),
+                Journals = info.journals == null ? null : Journal.FromServiceJournals(info.journals),
+                messages = info.messages == null ? null : Message.FromServiceMessages(info.messages),
                 DeliveryReceipt = info.delivery_receipt
             };
         }
