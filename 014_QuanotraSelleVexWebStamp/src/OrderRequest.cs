@@ -106,14 +106,13 @@ namespace Quanotra.SelleVex.WebStamp
 
 		/// <summary>
 		/// If the file cannot be read or encoded, the exception is swallowed and any image set
-		/// before is kept. The loaded image is never disposed, so the file can stay locked.
+		/// before is kept. The loaded image is disposed once it has been encoded.
 		/// </summary>
 		public void SetImage(string path, System.Drawing.Imaging.ImageFormat format)
 		{
 			try
 			{
-				var image = System.Drawing.Image.FromFile(path);
-
+				using (var image = System.Drawing.Image.FromFile(path))
 				using (MemoryStream ms = new MemoryStream())
 				{
 					image.Save(ms, format);
