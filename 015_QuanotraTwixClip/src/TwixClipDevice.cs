@@ -142,6 +142,9 @@ namespace Quanotra.TwixClip
 
 		public void Reset()
 		{
+			// The failed flag is cleared before the first init command, so a device that failed
+			// can be reinitialized.
+			this.failed = false;
 			// First exchange with the device: don't remove :-)
 			byte[] data = this.ExecuteCommand("mA", 'm');
 			// Bytes 2 to 10 of the reply hold the version text; the reply must be at least 11
@@ -158,9 +161,6 @@ namespace Quanotra.TwixClip
 			this.ExecuteCommand("xN", 'x');
 			this.ExecuteCommand("a", 'a');
 			this.ExecuteCommand("lF\0x80", 'l');
-			// The failed flag is cleared only after every init command has succeeded, so a throw
-			// part-way through leaves it as it was.
-			this.failed = false;
 		}
 
 		public void Poll()
