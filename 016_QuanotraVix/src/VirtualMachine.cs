@@ -121,7 +121,7 @@ namespace Quanotra.Vix
 
 		public void PowerOff()
 		{
-			VixCOM.IVM virtualMachine = this.host.GetVirtualMachine (this.MachineName, this.AccountName, this.AccountPassword);
+			VixCOM.IVM virtualMachine = this.host.GetVirtualMachine (this.MachineName);
 			this.ProcessResult ("Error shutting down specifeid virtual machine!", virtualMachine.PowerOff (0, null));
 		}
 

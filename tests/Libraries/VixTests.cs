@@ -95,6 +95,9 @@ namespace Quanotra.Tests.Libraries
 				Assert.Equal ("Error logging into specified virtual machine!\nError: Invalid user name or password for the guest", login.Message);
 				Exception snapshot = Assert.Throws<Exception> (() => vm.RevertToSnapshot ("missing"));
 				Assert.Equal ("Could not retrieve virtual machine's snapshot!\nError: The snapshot was not found", snapshot.Message);
+				// Shutting down needs no guest login.
+				vm.PowerOff ();
+				Assert.Equal ("off", File.ReadAllText (this.Machine ("power")).Trim ());
 			}
 		}
 	}
