@@ -128,9 +128,9 @@ namespace Quanotra.PostScriptPrinterInstaller
 			var buffer = new StringBuilder(500);
 			int size = 0;
 
-			// Null environment asks for the directory of the current platform; the size result and
+			// The environment matches the driver files being copied; the size result and
 			// return value are not checked, so a failure gives an empty path.
-			WindowsApi.GetPrinterDriverDirectory(null, null, 1, buffer, buffer.Capacity, out size);
+			WindowsApi.GetPrinterDriverDirectory(null, PdfPrinter.GetPrinterDriverEnvironment(), 1, buffer, buffer.Capacity, out size);
 			string path = buffer.ToString();
 
 			return path;
