@@ -710,6 +710,7 @@ namespace Quanotra.ShellPE
 				int cy = height;
 				graphics.DrawImage(externalImage, posx, posy, cx, cy);
 			}
+			externalImage.Dispose();
 
 			// A save failure is reported, not thrown. The logo preview is invalidated afterwards
 			// in either case, so it reflects whatever file is now on disk.
