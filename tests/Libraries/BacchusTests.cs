@@ -45,6 +45,9 @@ namespace Quanotra.Tests.Libraries
 			var march = AccountingDateRange.Parse ("01.03.2024-31.03.2024");
 			Assert.Equal ("01.03.2024 31.03.2024", march.ToString ());
 			Assert.Equal (march, AccountingDateRange.Parse (march.ToString ()));
+
+			Func<string, AccountingEntryLine> line = reference => new AccountingEntryLine (new AccountId ("1000"), AccountingEntryLineOperation.Debit, "Rent", new EntryAmount (1), accountingReference: reference);
+			Assert.NotEqual (line ("R1"), line ("R2"));
 		}
 
 		[Fact]
@@ -127,6 +130,8 @@ namespace Quanotra.Tests.Libraries
 			Assert.Equal (3, dir.GetNextExchangeId ());
 			Assert.Equal (Path.Combine (folder, "data", "Acme 2024.crbdata"), dir.GetDataFilePath (y2024));
 			Assert.Throws<InvalidOperationException> (() => dir.EnsureRange (AccountingDateRange.Parse ("01.07.2024-30.06.2025")));
+			// Files made in a row, each without a stored id, get distinct ids.
+			Assert.Equal (10, Enumerable.Range (1, 10).Select (i => new AccountingEntryFile ("f", NewStore (), y2024, i).UniqueFileId).Distinct ().Count ());
 
 			var file = dir.FindFile (y2024);
 			file.Store.Add (Entry ("a", "01.02.2024", "12.5"));
@@ -191,6 +196,11 @@ namespace Quanotra.Tests.Libraries
 				"06.03.2024\t...\t6000\tD2\tSplit\t10.00\t0\t0\t2\t0\t0\t0\t\t2\t\t\t\t\t\t\t",
 				"06.03.2024\t...\t6100\tD2\tSplit\t20.00\t0\t0\t3\t0\t0\t0\t\t2\t\t\t\t\t\t\t",
 			}, records);
+
+			// A tab or line break in a free text stays within its field.
+			var record = new StringBuilder ();
+			record.Serialize (new AccountingExchangeEntry (EntryDate.Parse ("05.03.2024"), new AccountId ("1000"), new AccountId ("6000"), "D\t1", "Rent\r\nMarch", 1, null, 0, 0, 1, "", "", "", ""));
+			Assert.StartsWith ("05.03.2024\t1000\t6000\tD 1\tRent  March\t1.00\t", record.ToString ());
 		}
 
 		[Fact]
