@@ -118,14 +118,14 @@ namespace Quanotra.CresusToolkit
 
 				if (file == null)
 				{
-					string dement = CresusEnvironment.GetGestionPETemplatesDirectory ();
-					if (string.IsNullOrEmpty (dement))
+					string templatesDirectory = CresusEnvironment.GetGestionPETemplatesDirectory ();
+					if (string.IsNullOrEmpty (templatesDirectory))
 					{
 						return new CresusComptaCompte[0];
 					}
 
 					string name = GetDefaultAccountingFileNameWithoutExtension () + ".cre";
-					string path = Path.Combine (dement, name);
+					string path = Path.Combine (templatesDirectory, name);
 					if (!File.Exists (path))
 					{
 						return new CresusComptaCompte[0];
