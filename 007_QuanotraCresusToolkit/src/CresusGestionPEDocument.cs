@@ -813,7 +813,7 @@ namespace Quanotra.CresusToolkit
 
 		protected override IEnumerable<string> GetFilesFullPathNoCheck()
 		{
-			var picker = new List<string>
+			var fixedFileNames = new List<string>
 			{
 				"pe.ini",
 				"logo.bmp"
@@ -842,7 +842,7 @@ namespace Quanotra.CresusToolkit
 			var root = this.GetDocumentDirectoryPath ();
 			var results = new List<string>();
 
-			results.AddRange(picker.Select(name => Path.Combine(root, name)));
+			results.AddRange(fixedFileNames.Select(name => Path.Combine(root, name)));
 			results.AddRange(from path in Directory.GetFiles(root, "*", SearchOption.AllDirectories)
 							 let ext = Path.GetExtension (path).ToLowerInvariant ()
 							 where extensions.Contains (ext) &&
