@@ -638,18 +638,18 @@ namespace Quanotra.CresusToolkit
                 // For .ecs files the last field is overwritten below with a year pair; otherwise
                 // it is the start date packed as yyyymmdd, e.g. 1 April 2023 gives
                 // 2023*10000+4*100+1 = 20230401.
-                int aaiilli = (debut.Year * 10000) + (debut.Month * 100) + debut.Day;
+                int dateKey = (debut.Year * 10000) + (debut.Month * 100) + debut.Day;
                 if (isEcs)
                 {
                     if (baseYear == year + 1)                       // Si c'est l'année précédente
                     {
                         // A period from 2022 to 2023 gives 2023*10000+2022 = 20232022; the end
                         // year comes first.
-                        aaiilli = (fin.Year * 10000) + debut.Year;  // On construit ##formule## spéciale 2022 - 2023  (debut 2022 - fin 2023)
+                        dateKey = (fin.Year * 10000) + debut.Year;  // On construit ##formule## spéciale 2022 - 2023  (debut 2022 - fin 2023)
                     }
                     else if (baseYear == year)                      // Si c'est l'année actuelle
                     {
-                        aaiilli = (debut.Year * 10000) + debut.Year;// On construit ##formule## spéciale 2022 - 2022  (debut 2022 - fin 2022)
+                        dateKey = (debut.Year * 10000) + debut.Year;// On construit ##formule## spéciale 2022 - 2022  (debut 2022 - fin 2022)
                     }
                     else                                            // Sinon c'est encore l'année prochaine, on ignore (on construira après le retour d'appel, lorsque le programme repassera avec la bonne année)
                     {
@@ -659,7 +659,7 @@ namespace Quanotra.CresusToolkit
                     }
                 }
 		
-                outFile.Add (CresusGestionPEDocument.CreateOutFileDirective (creName, count, newDebut, newFin, aaiilli));
+                outFile.Add (CresusGestionPEDocument.CreateOutFileDirective (creName, count, newDebut, newFin, dateKey));
                 outFile.Add ("#END");
 
 
