@@ -142,8 +142,8 @@ namespace Quanotra.Bacchus
         /// </summary>
         public static Task<AccountingEntryFile> LoadFileAsync(string path, JsonConverter converter)
         {
-            var bytes   = File.ReadAllText(path, Encoding.UTF8);
-            var result  = JsonConvert.DeserializeObject<AccountingEntryFile>(bytes, converter);
+            var json    = File.ReadAllText(path, Encoding.UTF8);
+            var result  = JsonConvert.DeserializeObject<AccountingEntryFile>(json, converter);
 
             return Task.FromResult(result);
         }
