@@ -90,9 +90,9 @@ namespace Quanotra.Bacchus
             var accountingReference = line0.AccountingReference;
 
             // Multiple-entry id 0 marks a single combined record.
-            var entries = new AccountingExchangeEntry(date, debit, credit, entry.DocumentNumber, bookingText,
+            var singleEntry = new AccountingExchangeEntry(date, debit, credit, entry.DocumentNumber, bookingText,
                 amount, amountForeignCurrency, amountExchangeRate, 0, map.Resolve(entry.EntryId), vatInfo, costAccountingInfo, accountingGroup, accountingReference);
-            yield return entries;
+            yield return singleEntry;
         }
 
         /// <summary>
