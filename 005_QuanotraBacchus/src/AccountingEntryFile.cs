@@ -151,8 +151,8 @@ namespace Quanotra.Bacchus
             {
                 throw new ArgumentException("Invalid file name; expected base name with year.", nameof(path));
             }
-            var sub1 = title.Substring(space + 1);
-            if (sub1 != year.ToString(CultureInfo.InvariantCulture))
+            var yearText = title.Substring(space + 1);
+            if (yearText != year.ToString(CultureInfo.InvariantCulture))
             {
                 throw new ArgumentException("Invalid file name; mismatch with specified year.", nameof(path));
             }
