@@ -286,7 +286,7 @@ namespace Quanotra.ShellPE
                 }
 
                 // The document name is the last segment of the document's directory path.
-                return Path.GetFileName(((CresusDocument) this.mainForm.Document).GetDocumentDirectoryPath());
+                return Path.GetFileName(this.mainForm.Document.GetDocumentDirectoryPath());
             }
         }
 

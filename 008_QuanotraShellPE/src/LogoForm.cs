@@ -125,7 +125,7 @@ namespace Quanotra.ShellPE
 		{
 			get
 			{
-				float value = (float) (decimal) this.numericUpDownHeight.Value;
+				float value = (float) this.numericUpDownHeight.Value;
 				return (int) LogoForm.MmToPixel(value, this.resolution);
 			}
 		}
@@ -136,7 +136,7 @@ namespace Quanotra.ShellPE
 			{
 				// Positions count from the 8 mm margin: 8 mm gives 0 px, and 18 mm at 300 dpi
 				// gives 10 * 300 / 25.4 = 118 px after truncation.
-				float value = (float) (decimal) (this.numericUpDownPosX.Value - LogoForm.PageMmMargin);
+				float value = (float) (this.numericUpDownPosX.Value - LogoForm.PageMmMargin);
 				return (int) LogoForm.MmToPixel(value, this.resolution);
 			}
 		}
@@ -145,7 +145,7 @@ namespace Quanotra.ShellPE
 		{
 			get
 			{
-				float value = (float) (decimal) (this.numericUpDownPosY.Value - LogoForm.PageMmMargin);
+				float value = (float) (this.numericUpDownPosY.Value - LogoForm.PageMmMargin);
 				return (int) LogoForm.MmToPixel(value, this.resolution);
 			}
 		}
@@ -165,7 +165,7 @@ namespace Quanotra.ShellPE
 				// Exact float comparison with the height stored at import. Any edit of the height
 				// makes this false. It is also false with no imported image, since the minimum
 				// height is 2 mm.
-				return (float) (decimal) this.numericUpDownHeight.Value == this.imageHeight;
+				return (float) this.numericUpDownHeight.Value == this.imageHeight;
 			}
 		}
 
@@ -411,14 +411,14 @@ namespace Quanotra.ShellPE
 					{
 					}
 
-					if (height > (float) (decimal) this.numericUpDownHeight.Maximum)
+					if (height > (float) this.numericUpDownHeight.Maximum)
 					{
-						height = (float) (decimal) this.numericUpDownHeight.Maximum;
+						height = (float) this.numericUpDownHeight.Maximum;
 					}
 
-					if (height < (float) (decimal) this.numericUpDownHeight.Minimum)
+					if (height < (float) this.numericUpDownHeight.Minimum)
 					{
-						height = (float) (decimal) this.numericUpDownHeight.Minimum;
+						height = (float) this.numericUpDownHeight.Minimum;
 					}
 
 					// These are the reference ratio for later height edits and the height
@@ -444,15 +444,15 @@ namespace Quanotra.ShellPE
 				return;
 			}
 
-			float height = (float) (decimal) this.numericUpDownHeight.Value;
+			float height = (float) this.numericUpDownHeight.Value;
 			// An image stored as 194 x 97 mm and set to 50 mm high is 100 mm wide, so PosX may go
 			// up to 8 + (194 - 100) = 102 mm.
 			float width = height * this.imageWidth / this.imageHeight;
 
-			float posxValue = (float) (decimal) this.numericUpDownPosX.Value;
-			float posxMax   = (float) (decimal) this.numericUpDownPosX.Maximum;
+			float posxValue = (float) this.numericUpDownPosX.Value;
+			float posxMax   = (float) this.numericUpDownPosX.Maximum;
 			float pageWidth = 210-2*PageMmMargin;  // largeur d'une feuille A4
-			posxMax = System.Math.Max(PageMmMargin + (pageWidth - width), (float) (decimal) this.numericUpDownPosX.Minimum);
+			posxMax = System.Math.Max(PageMmMargin + (pageWidth - width), (float) this.numericUpDownPosX.Minimum);
 			posxValue = System.Math.Min(posxValue, posxMax);
 
 			try

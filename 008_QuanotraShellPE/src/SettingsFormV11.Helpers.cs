@@ -841,7 +841,7 @@ namespace Quanotra.ShellPE
 			{
 				// The internal logo always lives in the current document's folder under the fixed
 				// name logo.bmp.
-				return System.IO.Path.Combine(((CresusDocument)this.document).GetDocumentDirectoryPath(), "logo.bmp");
+				return System.IO.Path.Combine(this.document.GetDocumentDirectoryPath(), "logo.bmp");
 			}
 		}
 	}
