@@ -506,18 +506,18 @@ namespace Quanotra.ShellPE
             // lists.
             bool isFirstYears = ((yearsCount != 0) && (this.year == this.document.GetYears().FirstOrDefault()));
 
-            bool bvrOk = false;
+            bool settingsDefined = false;
             if (this.document != null)
             {
                 if (this.isV11)
                 {
                     GlobalSettingsV11 settings = GlobalSettingsV11.Deserialize(this.document);
-                    bvrOk = settings.IsComptaComptesDefined();
+                    settingsDefined = settings.IsComptaComptesDefined();
                 }
                 else
                 {
                     GlobalSettingsV12 settings = GlobalSettingsV12.Deserialize(this.document); 
-                    bvrOk = settings.IsDefined();
+                    settingsDefined = settings.IsDefined();
                 }
             }
 
@@ -534,7 +534,7 @@ namespace Quanotra.ShellPE
                 error = MainFormResources.ErrorMandatManque;
                 color = ProviderColor.Red;
             }
-            else if (!bvrOk)
+            else if (!settingsDefined)
             {
                 error = MainFormResources.ErrorReglageManque;
                 color = ProviderColor.Red;
@@ -553,7 +553,7 @@ namespace Quanotra.ShellPE
                 error = MainFormResources.ErrorMandatManque;
                 color = ProviderColor.Red;
             }
-            else if (!bvrOk)
+            else if (!settingsDefined)
             {
                 error = MainFormResources.ErrorReglageManque;
                 color = ProviderColor.Red;
@@ -572,7 +572,7 @@ namespace Quanotra.ShellPE
                 error = MainFormResources.ErrorMandatManque;
                 color = ProviderColor.Red;
             }
-            else if (!bvrOk)
+            else if (!settingsDefined)
             {
                 error = MainFormResources.ErrorReglageManque;
                 color = ProviderColor.Red;
@@ -591,7 +591,7 @@ namespace Quanotra.ShellPE
                 error = MainFormResources.ErrorMandatManque;
                 color = ProviderColor.Red;
             }
-            else if (!bvrOk)
+            else if (!settingsDefined)
             {
                 error = MainFormResources.ErrorReglageManque;
                 color = ProviderColor.Red;
@@ -1350,7 +1350,7 @@ namespace Quanotra.ShellPE
                 // When the network becomes available and no check has succeeded yet, the check is
                 // restarted. The checker already exists, so the handlers are not attached again. A
                 // null availability changes nothing in the assistant button state.
-                this.checker.NetworkAvailabilityChanged += (object e, EventArgs s) =>
+                this.checker.NetworkAvailabilityChanged += (object sender, EventArgs e) =>
                 {
                     if (this.checker.IsNetworkAvailable == true && !this.checker.IsCheckSuccessful)
                     {
@@ -1370,7 +1370,7 @@ namespace Quanotra.ShellPE
                         }
                     }
                 };
-                this.checker.VersionInformationChanged += (object e, EventArgs s) =>
+                this.checker.VersionInformationChanged += (object sender, EventArgs e) =>
                 {
                     // A failed check marks the button red but leaves it enabled only if a later
                     // call clears the error. A newer version only adds a green warning, so the

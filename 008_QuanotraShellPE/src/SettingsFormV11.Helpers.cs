@@ -16,28 +16,28 @@ namespace Quanotra.ShellPE
 	internal partial class SettingsFormV11 : System.Windows.Forms.Form
 	{
 		// Effectue la mise en évidence d'un combo Comptes.
-		private void ComptesComboBoxHilite(Compte cs, ComboHilite hilite)
+		private void ComptesComboBoxHilite(Compte compte, ComboHilite hilite)
 		{
 			switch ( hilite )
 			{
 				case ComboHilite.Normal:
-					cs.ComboBox.Visible = true;
-					cs.Mark.Text = "";
-					cs.Mark.Visible = false;
+					compte.ComboBox.Visible = true;
+					compte.Mark.Text = "";
+					compte.Mark.Visible = false;
 					break;
 
 				case ComboHilite.Default:
 					// When the value equals the default, the combo is hidden and no mark is shown.
-					cs.ComboBox.Visible = false;
-					cs.Mark.Text = "";
-					cs.Mark.Visible = false;
+					compte.ComboBox.Visible = false;
+					compte.Mark.Text = "";
+					compte.Mark.Visible = false;
 					break;
 
 				case ComboHilite.Other:
-					cs.ComboBox.Visible = true;
+					compte.ComboBox.Visible = true;
 					// Shows the default account next to a combo whose value differs from it.
-					cs.Mark.Text = "< "+cs.DefaultCompte;
-					cs.Mark.Visible = true;
+					compte.Mark.Text = "< "+compte.DefaultCompte;
+					compte.Mark.Visible = true;
 					break;
 			}
 		}
@@ -166,9 +166,9 @@ namespace Quanotra.ShellPE
 				"ZG/"+ResSetForm.CantonZG, "ZH/"+ResSetForm.CantonZH,
 			};
 
-			foreach ( string k in list )
+			foreach ( string canton in list )
 			{
-				string[] parts = k.Split('/');
+				string[] parts = canton.Split('/');
 				Debug.Assert(parts.Length == 2);
 				// Dictionary.Add throws on a duplicate key, so each canton code must appear only
 				// once in the list. A caption containing '/' would break the two-part assertion.

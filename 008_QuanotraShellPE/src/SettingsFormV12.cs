@@ -243,13 +243,13 @@ namespace Quanotra.ShellPE
                 "ZH/" + SettingsFormResources.CantonZH,
             };
 
-            foreach (var pp in cantons)
+            foreach (var canton in cantons)
             {
-                string[] p = pp.Split('/');
-                System.Diagnostics.Debug.Assert(p.Length == 2);
+                string[] parts = canton.Split('/');
+                System.Diagnostics.Debug.Assert(parts.Length == 2);
                 // Dictionary.Add throws on a duplicate code, so each code must appear once in the
                 // list above. The Debug assertion requires that a resource label contain no "/".
-                this.dicoCanton.Add(p[0], p[1]);
+                this.dicoCanton.Add(parts[0], parts[1]);
             }
         }
 
