@@ -402,7 +402,7 @@ namespace Quanotra.ShellPE
             this.textBoxEntrepriseCompteJaune.Text = this.TextRead(this.settings.Entreprise.CompteJaune);
 
             // Without VAT subjection, the number box is emptied and locked.
-            if ((modeTva & 6) == 0)
+            if ((modeTva & (int)AppSettings.TvaMode.Mask) == 0)
             {
                 this.textBoxEntrepriseTVANuméro.Text = "";
                 this.textBoxEntrepriseTVANuméro.Enabled = false;
@@ -448,11 +448,11 @@ namespace Quanotra.ShellPE
             this.radioButtonFinanceTVAVenteTTC.Checked = (this.settings.TVA.PrixVente == AppSettings.TvaPrix.Ttc);
             this.radioButtonFinanceTVAVenteHT.Checked = (this.settings.TVA.PrixVente == AppSettings.TvaPrix.Ht);
             this.checkBoxFinanceTVAAffiche.Checked = (this.settings.TVA.AfficheTaux == AppSettings.TvaDisplayRate.Show);
-            this.radioButtonFinanceTVANonSoumis.Checked = ((modeTva & 6) == 0);
-            this.radioButtonFinanceTVASoumis.Checked = ((modeTva & 6) == 2);
-            this.radioButtonFinanceTVAForfait.Checked = ((modeTva & 6) == 4);
-            this.radioButtonFinanceTVAConvenu.Checked = ((modeTva & 1) == 0);
-            this.radioButtonFinanceTVAReçu.Checked = ((modeTva & 1) == 1);
+            this.radioButtonFinanceTVANonSoumis.Checked = ((modeTva & (int)AppSettings.TvaMode.Mask) == 0);
+            this.radioButtonFinanceTVASoumis.Checked = ((modeTva & (int)AppSettings.TvaMode.Mask) == (int)AppSettings.TvaMode.Reel);
+            this.radioButtonFinanceTVAForfait.Checked = ((modeTva & (int)AppSettings.TvaMode.Mask) == (int)AppSettings.TvaMode.Forfait);
+            this.radioButtonFinanceTVAConvenu.Checked = ((modeTva & (int)AppSettings.TvaMode.Encashment) == 0);
+            this.radioButtonFinanceTVAReçu.Checked = ((modeTva & (int)AppSettings.TvaMode.Encashment) == (int)AppSettings.TvaMode.Encashment);
             // The VAT mode is shown here but cannot be changed in this dialog.
             this.radioButtonFinanceTVANonSoumis.Enabled = false;
             this.radioButtonFinanceTVASoumis.Enabled = false;
