@@ -108,8 +108,7 @@ namespace Quanotra.ShellPE
         private static void SwitchCrésusDefaultLanguage(string language)
         {
             Quanotra.CresusToolkit.CresusGestionPEDocument.DefaultLanguage = language;
-            string langName    = language == "de" ? "DEU" : "FRA";
-            Quanotra.CresusToolkit.Internal.Win32Registry.WriteStringValue("HKCU/Software/Quanotra/Cresus Gestion PE/Settings", "Language", langName);
+            Quanotra.CresusToolkit.Internal.Win32Registry.WriteStringValue("HKCU/Software/Quanotra/Cresus Gestion PE/Settings", "Language", language == "de" ? "DEU" : "FRA");
         }
 
         #endregion

@@ -370,8 +370,7 @@ namespace Quanotra.ShellPE
                 return null;
             }
 
-            string txt = Quanotra.ShellPE.Resources.SettingsFormResources.ErrorEntrepriseTVA;
-            return txt + result;
+            return Quanotra.ShellPE.Resources.SettingsFormResources.ErrorEntrepriseTVA + result;
         }
         #endregion
 
