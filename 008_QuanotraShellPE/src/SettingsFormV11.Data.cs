@@ -224,12 +224,12 @@ namespace Quanotra.ShellPE
 					break;
 
 				case "checkBoxEntrepriseEntête":
-					this.settings.Entreprise.EntêteVisible = this.checkBoxEntrepriseEntête.Checked ? AppSettings.HeaderDisplayMode.Shopping : AppSettings.HeaderDisplayMode.NonVisible;
+					this.settings.Entreprise.EntêteVisible = this.checkBoxEntrepriseEntête.Checked ? AppSettings.HeaderDisplayMode.Visible : AppSettings.HeaderDisplayMode.Hidden;
 					this.ExtraInvalidate ();
 					break;
 
 				case "checkBoxEntrepriseEntreprise":
-					this.settings.Entreprise.EntrepriseVisible = this.checkBoxEntrepriseEntreprise.Checked ? AppSettings.HeaderDisplayMode.Shopping : AppSettings.HeaderDisplayMode.NonVisible;
+					this.settings.Entreprise.EntrepriseVisible = this.checkBoxEntrepriseEntreprise.Checked ? AppSettings.HeaderDisplayMode.Visible : AppSettings.HeaderDisplayMode.Hidden;
 					this.ExtraInvalidate ();
 					break;
 

@@ -8,11 +8,7 @@ namespace Quanotra.ShellPE.AppSettings
     public enum HeaderDisplayMode
     {
         Hidden = 0,
-        Visible = 1,
-
-        // Names the settings dialog writes for the same two values.
-        NonVisible = Hidden,
-        Shopping = Visible
+        Visible = 1
     }
     #endregion
 
