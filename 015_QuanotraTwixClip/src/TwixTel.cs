@@ -115,7 +115,7 @@ namespace Quanotra.TwixClip
 			{
 				// -16 means too many hits: hits is set to 1 so that GetResults still yields a
 				// single entry, and TooManyResults tells callers the list is incomplete.
-				if (twixTelHitCount == -16)
+				if (twixTelHitCount == (int) TwixTelNativeMethods.ErrorCode.MoreThan999Hits)
 				{
 					//	Trop de résultats :
 
