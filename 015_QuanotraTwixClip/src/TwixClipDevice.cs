@@ -403,8 +403,7 @@ namespace Quanotra.TwixClip
 
 			if (handler != null)
 			{
-				var e = new IncomingCallEventArgs(caller);
-				handler(this, e);
+				handler(this, new IncomingCallEventArgs(caller));
 			}
 		}
 

@@ -30,8 +30,7 @@ namespace Quanotra.PostScriptPrinterInstaller
 			var installResult = WindowsApi.AddPrinterDriver(null, 3, driverInfo);
 			Trace.WriteLine(string.Format("Installation result : {0:X8}", installResult));
 
-			var result = PdfPrinter.InstallPrinter(printerName, PdfPrinter.QuanotraPdfPrinter, PdfPrinter.QuanotraPdfComment);
-			return result;
+			return PdfPrinter.InstallPrinter(printerName, PdfPrinter.QuanotraPdfPrinter, PdfPrinter.QuanotraPdfComment);
 		}
 
 		public static bool HasInstalledPdfPrinter(string printerName)
@@ -131,9 +130,8 @@ namespace Quanotra.PostScriptPrinterInstaller
 			// The environment matches the driver files being copied; the size result and
 			// return value are not checked, so a failure gives an empty path.
 			WindowsApi.GetPrinterDriverDirectory(null, PdfPrinter.GetPrinterDriverEnvironment(), 1, buffer, buffer.Capacity, out size);
-			string path = buffer.ToString();
 
-			return path;
+			return buffer.ToString();
 		}
 
 		private static void CopyFiles(string source, string target)
@@ -195,7 +193,7 @@ namespace Quanotra.PostScriptPrinterInstaller
 
 		private static WindowsApi.DRIVER_INFO_3 GetWindowsDriverInfo(string driverName)
 		{
-			WindowsApi.DRIVER_INFO_3 driverInfo = new WindowsApi.DRIVER_INFO_3
+			return new WindowsApi.DRIVER_INFO_3
 			{
 				cVersion           = 3,
 				pDependentFiles    = "PSCRIPT.NTF\0\0",
@@ -208,8 +206,6 @@ namespace Quanotra.PostScriptPrinterInstaller
 				pDefaultDataType   = "RAW",
 				pMonitorName       = "",
 			};
-
-			return driverInfo;
 		}
 		
 		private static class WindowsApi
