@@ -182,9 +182,9 @@ namespace Quanotra.Vix
 			{
 				return vm;
 			}
-			VixCOM.IJob callback = host.OpenVM (machineDisk, null);
+			VixCOM.IJob job = host.OpenVM (machineDisk, null);
 			object properties = null;
-			ulong vixFlag = callback.Wait (new int[] { VixCOM.Constants.VIX_PROPERTY_JOB_RESULT_HANDLE }, ref properties);
+			ulong vixFlag = job.Wait (new int[] { VixCOM.Constants.VIX_PROPERTY_JOB_RESULT_HANDLE }, ref properties);
 			if (this.vixLib.ErrorIndicatesFailure (vixFlag))
 			{
 				throw new System.Exception ("Could not connect to specified Virtual Machine.\nError: " + this.vixLib.GetErrorText (vixFlag, null));
@@ -212,9 +212,9 @@ namespace Quanotra.Vix
 				this.wrapper = wrapper;
 				// Connecting happens in the constructor, so creating a VirtualMachine raises if
 				// the workstation host is unreachable.
-				VixCOM.IJob callback = this.wrapper.vixLib.Connect (1, VixCOM.Constants.VIX_SERVICEPROVIDER_VMWARE_WORKSTATION, null, 0, null, null, 0, null, null);
+				VixCOM.IJob job = this.wrapper.vixLib.Connect (1, VixCOM.Constants.VIX_SERVICEPROVIDER_VMWARE_WORKSTATION, null, 0, null, null, 0, null, null);
 				object properties = null;
-				ulong vixFlag = callback.Wait (new int[] { VixCOM.Constants.VIX_PROPERTY_JOB_RESULT_HANDLE }, ref properties);
+				ulong vixFlag = job.Wait (new int[] { VixCOM.Constants.VIX_PROPERTY_JOB_RESULT_HANDLE }, ref properties);
 				if (this.wrapper.vixLib.ErrorIndicatesFailure (vixFlag))
 				{
 					throw new System.Exception ("Could not connect to specified Virtual Server.\nError: " + this.wrapper.vixLib.GetErrorText (vixFlag, null));
