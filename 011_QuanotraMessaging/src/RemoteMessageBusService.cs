@@ -107,8 +107,8 @@ namespace Quanotra.Messaging
             //	connection while we iterate over the messages; therefore, the
             //	messages are fetched "in bulk".
 
-            long firstSerialId     = 0;
-            long currentMaxSerialId;
+            long maxSerialId       = 0;
+            long currentSerialId;
 
             // The filters are copied because their StartingSerialId is rewritten after each batch,
             // and the caller's filters must not change.
@@ -133,10 +133,10 @@ namespace Quanotra.Messaging
                     //	The highest serial ID encountered in our iterator might not be
                     //	the same as the one in the last element.
 
-                    currentMaxSerialId = header.SerialId;
+                    currentSerialId = header.SerialId;
                     // The maximum is kept because serial IDs in a batch may be out of order; for
                     // IDs 7, 12, 9 the next batch starts at 13.
-                    firstSerialId = System.Math.Max (firstSerialId, currentMaxSerialId);
+                    maxSerialId = System.Math.Max (maxSerialId, currentSerialId);
 
                     yield return header;
                 }
@@ -151,7 +151,7 @@ namespace Quanotra.Messaging
                 {
                     // Every filter moves on together, so all filters resume after the highest ID
                     // seen in any of them.
-                    filter.StartingSerialId = firstSerialId + 1;
+                    filter.StartingSerialId = maxSerialId + 1;
                 }
             }
         }
