@@ -406,11 +406,15 @@ namespace Quanotra.YellowTool
 				string[] errors = b2b.UploadInvoice (invoices);
 				log.WriteLine("Done, {0} failures", errors.Length);
 				
+				// A path stays failed if its .xml or its .pdf failed.
+				List<string> pdfFailures = new List<string>(failures);
+
 				// remove successful .xml
 				RemoveSuccessfulUploads(failures, errors, ".xml");
 
 				// remove successful .pdf
-				RemoveSuccessfulUploads(failures, errors, ".pdf");
+				RemoveSuccessfulUploads(pdfFailures, errors, ".pdf");
+				failures.AddRange(pdfFailures);
 			}
 			catch (System.Exception e)
 			{
@@ -466,10 +470,8 @@ namespace Quanotra.YellowTool
 		}
 		
 		/// <summary>
-		/// Keeps an entry only if its path plus extension ends with one of the failed names,
+		/// Keeps an entry only if its path plus extension ends with one of the failed names, both
 		/// lowercased; i moves on only when the entry stays, since RemoveAt shifts the rest down.
-		/// Called for .xml and then .pdf, a path stays only if both of its files appear in the
-		/// failed list.
 		/// </summary>
 		private static void RemoveSuccessfulUploads(List<string> failures, string[] failed, string extension)
 		{
@@ -477,7 +479,7 @@ namespace Quanotra.YellowTool
 				string src_path = failures[i] + extension;
 				bool found = false;
 				foreach (string failed_path in failed)  {
-					if (src_path.EndsWith (failed_path.ToLower()))  {
+					if (src_path.ToLower().EndsWith (failed_path.ToLower()))  {
 						found = true;
 						break;
 					}

@@ -76,8 +76,12 @@ namespace Quanotra.Tests.YellowTool
 		{
 			// No folder for the biller: the server refuses every file, and a dialog tells of it.
 			string path = Path.Combine(root, Biller + "_0000000043");
-			File.WriteAllText(path + ".xml", "<yb/>");
-			File.WriteAllText(path + ".pdf", "%PDF");
+			string upper = Path.Combine(root, Biller + "_F000000044");
+			foreach (string invoice in new[] { path, upper })
+			{
+				File.WriteAllText(invoice + ".xml", "<yb/>");
+				File.WriteAllText(invoice + ".pdf", "%PDF");
+			}
 			int dialogs = 0;
 			var timer = new Timer { Interval = 200 };
 			timer.Tick += delegate
@@ -90,11 +94,12 @@ namespace Quanotra.Tests.YellowTool
 			};
 			timer.Start();
 
-			Execute("yb-upload", "user", "pw", path);
+			Execute("yb-upload", "user", "pw", path, upper);
 			timer.Dispose();
 
-			Assert.Equal(1, dialogs);
+			Assert.Equal(2, dialogs);
 			Assert.Equal("0000000043;0\r\n", File.ReadAllText(path + ".log"));
+			Assert.Equal("F000000044;0\r\n", File.ReadAllText(upper + ".log"));
 		}
 
 		[Fact]
