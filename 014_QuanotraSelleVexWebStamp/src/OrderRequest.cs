@@ -105,23 +105,16 @@ namespace Quanotra.SelleVex.WebStamp
 		}
 
 		/// <summary>
-		/// If the file cannot be read or encoded, the exception is swallowed and any image set
-		/// before is kept. The loaded image is disposed once it has been encoded.
+		/// If the file cannot be read or encoded, the exception reaches the caller and any image
+		/// set before is kept. The loaded image is disposed once it has been encoded.
 		/// </summary>
 		public void SetImage(string path, System.Drawing.Imaging.ImageFormat format)
 		{
-			try
+			using (var image = System.Drawing.Image.FromFile(path))
+			using (MemoryStream ms = new MemoryStream())
 			{
-				using (var image = System.Drawing.Image.FromFile(path))
-				using (MemoryStream ms = new MemoryStream())
-				{
-					image.Save(ms, format);
-					this.image = ms.ToArray();
-				}
-			}
-			catch (Exception)
-			{
-
+				image.Save(ms, format);
+				this.image = ms.ToArray();
 			}
 		}
 

@@ -83,6 +83,7 @@ namespace Quanotra.Tests.Libraries
 			Assert.Equal (new[] { 2 }, service.PreviousOrder (1, 2).Stamps.Select (x => x.StampId));
 			Assert.Equal (new[] { 1, 2 }, service.GetQueue (1).Stamps.Select (x => x.StampId));
 			Assert.Equal (new[] { 3, 4 }, service.NewOrder (Parcels ()).Stamps.Select (x => x.StampId));
+			Assert.Throws<FileNotFoundException> (() => Parcels ().SetImage (Path.Combine (this.folder, "logo.png"), System.Drawing.Imaging.ImageFormat.Png));
 		}
 
 		[Fact]
