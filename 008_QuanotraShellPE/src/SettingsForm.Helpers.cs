@@ -725,10 +725,6 @@ namespace Quanotra.ShellPE
 		// Importe un fichier image.
 		void LogoImport(int resolution, int width, int height, int posx, int posy, string filename, bool isUnscaled)
 		{
-			// The current logo is deleted before the new file is read, so a failed import leaves
-			// the document with no logo at all.
-			this.LogoDelete();
-
 			Image srcImage = null;
 			try
 			{
@@ -741,6 +737,10 @@ namespace Quanotra.ShellPE
 				System.Windows.Forms.MessageBox.Show(this, text, title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 				return;
 			}
+
+			// The current logo is deleted only once the new file has been read, so a failed import
+			// keeps it.
+			this.LogoDelete();
 
 			// The bitmap is made posy pixels taller so the image, moved down by posy, still fits
 			// in height. The width is not widened for posx.

@@ -665,11 +665,6 @@ namespace Quanotra.ShellPE
 		/// </summary>
 		private void LogoImport(int resolution, int width, int height, int posx, int posy, string filename, bool isUnscaled)
 		{
-			// The old internal logo is removed before reading the new file. If that read then
-			// fails, no logo remains, and the page preview still shows the cached image because
-			// InvalidateLogo is not reached on that path.
-			this.LogoDelete();
-
 			System.Drawing.Image externalImage = null;
 
 			// Any failure to load the file, such as a wrong format, a missing file or missing
@@ -685,6 +680,10 @@ namespace Quanotra.ShellPE
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
+
+			// The old internal logo is removed only once the new file has been read, so a failed
+			// read keeps it.
+			this.LogoDelete();
 
 			// The bitmap is posy rows taller than the requested height, so a logo shifted down by
 			// posy keeps its full height. It is 24-bit RGB without alpha, so the white fill below

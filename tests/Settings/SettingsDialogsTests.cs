@@ -144,14 +144,22 @@ namespace Quanotra.Tests.Settings
             using (var form = new SettingsFormV11(doc, GlobalSettingsV11.Deserialize(doc)))
             {
                 form.Show();
-                WhenOpen<LogoForm>(logo =>
+                foreach (string file in new[] { image, doc.GetDocumentPath() })
                 {
-                    Get<TextBox>(logo, "textBoxFilename").Text = image;  // as Parcourir… fills it
-                    Get<RadioButton>(logo, "radioButtonCreate").Checked = true;
-                    Get<RadioButton>(logo, "radioButtonImport").Checked = true;
-                    Get<Button>(logo, "buttonOK").PerformClick();
-                });
-                Get<Button>(form, "buttonEntrepriseLogo").PerformClick();
+                    WhenOpen<LogoForm>(logo =>
+                    {
+                        Get<TextBox>(logo, "textBoxFilename").Text = file;  // as Parcourir… fills it
+                        Get<RadioButton>(logo, "radioButtonCreate").Checked = true;
+                        Get<RadioButton>(logo, "radioButtonImport").Checked = true;
+                        if (file != image)
+                        {
+                            Get<CheckBox>(logo, "checkBoxConfirmation").Checked = true;  // replaces the logo of the first import
+                            WhenOpen<Form>(box => box.DialogResult = DialogResult.OK);  // pe.ini is no image: an error message, and the logo stays
+                        }
+                        Get<Button>(logo, "buttonOK").PerformClick();
+                    });
+                    Get<Button>(form, "buttonEntrepriseLogo").PerformClick();
+                }
             }
 
             using (var logo = new Bitmap(Path.Combine(this.dir, "logo.bmp")))
