@@ -66,14 +66,14 @@ namespace Quanotra.Auth
             var headerBase64 = parts[0];
             var payloadBase64 = parts[1];
             var signature = parts[2];
-            var headerStr = Base64UrlConverter.DecodeString(headerBase64);
-            var payloadStr = Base64UrlConverter.DecodeString(payloadBase64);
 
             // Parse payload
             JObject headerObj = null;
             JObject payloadObj = null;
             try
             {
+                var headerStr = Base64UrlConverter.DecodeString(headerBase64);
+                var payloadStr = Base64UrlConverter.DecodeString(payloadBase64);
                 headerObj = JObject.Parse(headerStr);
                 payloadObj = JObject.Parse(payloadStr);
             }
@@ -144,7 +144,17 @@ namespace Quanotra.Auth
 
             // Check signature using supplied RSA public key
             byte[] message = System.Text.Encoding.ASCII.GetBytes(headerBase64 + "." + payloadBase64);
-            byte[] signatureBytes = Base64UrlConverter.DecodeBytes(signature);
+            byte[] signatureBytes;
+            try
+            {
+                signatureBytes = Base64UrlConverter.DecodeBytes(signature);
+            }
+            catch (FormatException)
+            {
+                error = "Incorrect JWT signature.";
+                token = null;
+                return false;
+            }
             if (rsa == null || CheckSignature(rsa, message, signatureBytes))
             {
                 error = null;

@@ -55,6 +55,10 @@ namespace Quanotra.Tests.Libraries
 			Assert.False (WebTokenFactory.TryParse (OtherKey, string.Join (".", parts), out _, out _));
 			Assert.False (WebTokenFactory.TryParse (Key, parts[0] + "." + parts[1], out _, out error));
 			Assert.Equal ("Incorrect JWT format.", error);
+			Assert.False (WebTokenFactory.TryParse (Key, "x.e30.e30", out _, out error));
+			Assert.Equal ("Incorrect JWT header/payload.", error);
+			Assert.False (WebTokenFactory.TryParse (Key, parts[0] + "." + parts[1] + ".x", out _, out error));
+			Assert.Equal ("Incorrect JWT signature.", error);
 			Assert.Throws<FormatException> (() => WebTokenFactory.Parse (Key, "e30.e30.e30"));
 
 			var parsed = WebTokenFactory.Parse (Key, string.Join (".", parts));
