@@ -476,10 +476,10 @@ namespace Quanotra.YellowTool
 		private static void RemoveSuccessfulUploads(List<string> failures, string[] failed, string extension)
 		{
 			for (int i = 0; i < failures.Count; )  {
-				string src_path = failures[i] + extension;
+				string src_path = (failures[i] + extension).ToLower();
 				bool found = false;
 				foreach (string failed_path in failed)  {
-					if (src_path.ToLower().EndsWith (failed_path.ToLower()))  {
+					if (src_path.EndsWith (failed_path.ToLower()))  {
 						found = true;
 						break;
 					}
